@@ -1,0 +1,217 @@
+namespace GarsaRix
+{
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Receives dispenser events from the COM object and forwards each one to the delegate stored
+    /// for it. FHidden keeps the class out of type browsers, and ClassInterfaceType.None makes COM
+    /// see only the implemented event interface.
+    /// </summary>
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ClassInterface(ClassInterfaceType.None)]
+    public sealed class _IBDSDispenserEvents_SinkHelper : _IBDSDispenserEvents
+    {
+        public _IBDSDispenserEvents_OnQUAVABEXErrorEventHandler m_OnQUAVABEXErrorDelegate;
+        public _IBDSDispenserEvents_OnDispenserEventHandler m_OnDispenserDelegate;
+        /// <summary>
+        /// Connection cookie for this sink, starting at 0. It identifies the sink when it is
+        /// detached, so it must be stored when the sink is attached.
+        /// </summary>
+        public int m_dwCookie;
+
+        /// <summary>
+        /// The handler receives the feedback as out, so when a handler is attached it must assign a
+        /// value, and that value replaces what the caller passed in. With no handler, the ref value
+        /// goes back unchanged.
+        /// </summary>
+        public void OnQUAVABEXError(ErrorCode code, string msg, ref ElisaEventFeedback refQueueEventFeedback)
+        {
+            if (m_OnQUAVABEXErrorDelegate != null)
+            {
+                m_OnQUAVABEXErrorDelegate(code, msg, out refQueueEventFeedback);
+            }
+        }
+
+        /// <summary>
+        /// When a handler is attached, both sCurrentValue and the feedback are overwritten by
+        /// whatever it assigns. With no handler, the caller's values come back as they were.
+        /// </summary>
+        public void OnDispenser(ElisaEventType emEvent, string sDispenserName, ref string sCurrentValue, ref ElisaEventFeedback refQueueEventFeedback)
+        {
+            if (m_OnDispenserDelegate != null)
+            {
+                m_OnDispenserDelegate(emEvent, sDispenserName, out sCurrentValue, out refQueueEventFeedback);
+            }
+        }
+
+        internal _IBDSDispenserEvents_SinkHelper()
+        {
+            m_dwCookie = 0;
+            m_OnQUAVABEXErrorDelegate = null;
+            m_OnDispenserDelegate = null;
+        }
+    }
+
+    /// <summary>
+    /// Sink for system-wide events. Unlike the device sinks, it also forwards logging
+    /// notifications.
+    /// </summary>
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ClassInterface(ClassInterfaceType.None)]
+    public sealed class _IBDSElisaSystemEvents_SinkHelper : _IBDSElisaSystemEvents
+    {
+        public _IBDSElisaSystemEvents_OnQUAVABEXErrorEventHandler m_OnQUAVABEXErrorDelegate;
+        public _IBDSElisaSystemEvents_OnElisaSystemEventHandler m_OnElisaSystemDelegate;
+        public _IBDSElisaSystemEvents_OnElisaSystemLoggingEventHandler m_OnElisaSystemLoggingDelegate;
+        public int m_dwCookie;
+
+        public void OnQUAVABEXError(ErrorCode code, string msg, ref ElisaEventFeedback refQueueEventFeedback)
+        {
+            if (m_OnQUAVABEXErrorDelegate != null)
+            {
+                m_OnQUAVABEXErrorDelegate(code, msg, out refQueueEventFeedback);
+            }
+        }
+
+        /// <summary>
+        /// When a handler is attached, currentSuppliers and the feedback are replaced by the
+        /// handler's out values. With no handler, they are left as passed.
+        /// </summary>
+        public void OnElisaSystem(ElisaEventType emEvent, string currentSetting, ref string currentSuppliers, ref ElisaEventFeedback theOnElisaSystemFeedback)
+        {
+            if (m_OnElisaSystemDelegate != null)
+            {
+                m_OnElisaSystemDelegate(emEvent, currentSetting, out currentSuppliers, out theOnElisaSystemFeedback);
+            }
+        }
+
+        /// <summary>
+        /// Logging gets no feedback back to the caller, so with no handler the message is simply
+        /// dropped.
+        /// </summary>
+        public void OnElisaSystemLogging(ElisaEventType emEvent, int level, string message)
+        {
+            if (m_OnElisaSystemLoggingDelegate != null)
+            {
+                m_OnElisaSystemLoggingDelegate(emEvent, level, message);
+            }
+        }
+
+        /// <summary>
+        /// The constructor is internal, so only code in this assembly creates sinks. All handlers
+        /// start null, so every event is ignored until one is assigned.
+        /// </summary>
+        internal _IBDSElisaSystemEvents_SinkHelper()
+        {
+            m_dwCookie = 0;
+            m_OnQUAVABEXErrorDelegate = null;
+            m_OnElisaSystemDelegate = null;
+            m_OnElisaSystemLoggingDelegate = null;
+        }
+    }
+
+    /// <summary>
+    /// Sink for incubator events. It follows the same forwarding rules as the dispenser sink.
+    /// </summary>
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ClassInterface(ClassInterfaceType.None)]
+    public sealed class _IBDSIncubatorEvents_SinkHelper : _IBDSIncubatorEvents
+    {
+        public _IBDSIncubatorEvents_OnQUAVABEXErrorEventHandler m_OnQUAVABEXErrorDelegate;
+        public _IBDSIncubatorEvents_OnIncubatorEventHandler m_OnIncubatorDelegate;
+        public int m_dwCookie;
+
+        public void OnQUAVABEXError(ErrorCode code, string msg, ref ElisaEventFeedback refQueueEventFeedback)
+        {
+            if (m_OnQUAVABEXErrorDelegate != null)
+            {
+                m_OnQUAVABEXErrorDelegate(code, msg, out refQueueEventFeedback);
+            }
+        }
+
+        public void OnIncubator(ElisaEventType emEvent, string sMsg, ref string sCurrentValue, ref ElisaEventFeedback refQueueEventFeedback)
+        {
+            if (m_OnIncubatorDelegate != null)
+            {
+                m_OnIncubatorDelegate(emEvent, sMsg, out sCurrentValue, out refQueueEventFeedback);
+            }
+        }
+
+        internal _IBDSIncubatorEvents_SinkHelper()
+        {
+            m_dwCookie = 0;
+            m_OnQUAVABEXErrorDelegate = null;
+            m_OnIncubatorDelegate = null;
+        }
+    }
+
+    /// <summary>
+    /// Sink for shaker events. It follows the same forwarding rules as the dispenser sink.
+    /// </summary>
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ClassInterface(ClassInterfaceType.None)]
+    public sealed class _IBDSShakerEvents_SinkHelper : _IBDSShakerEvents
+    {
+        public _IBDSShakerEvents_OnQUAVABEXErrorEventHandler m_OnQUAVABEXErrorDelegate;
+        public _IBDSShakerEvents_OnShakerEventHandler m_OnShakerDelegate;
+        public int m_dwCookie;
+
+        public void OnQUAVABEXError(ErrorCode code, string msg, ref ElisaEventFeedback refQueueEventFeedback)
+        {
+            if (m_OnQUAVABEXErrorDelegate != null)
+            {
+                m_OnQUAVABEXErrorDelegate(code, msg, out refQueueEventFeedback);
+            }
+        }
+
+        public void OnShaker(ElisaEventType emEvent, string sMsg, ref string sCurrentValue, ref ElisaEventFeedback refQueueEventFeedback)
+        {
+            if (m_OnShakerDelegate != null)
+            {
+                m_OnShakerDelegate(emEvent, sMsg, out sCurrentValue, out refQueueEventFeedback);
+            }
+        }
+
+        internal _IBDSShakerEvents_SinkHelper()
+        {
+            m_dwCookie = 0;
+            m_OnQUAVABEXErrorDelegate = null;
+            m_OnShakerDelegate = null;
+        }
+    }
+
+    /// <summary>
+    /// Sink for washer events. It follows the same forwarding rules as the dispenser sink.
+    /// </summary>
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ClassInterface(ClassInterfaceType.None)]
+    public sealed class _IBDSWasherEvents_SinkHelper : _IBDSWasherEvents
+    {
+        public _IBDSWasherEvents_OnQUAVABEXErrorEventHandler m_OnQUAVABEXErrorDelegate;
+        public _IBDSWasherEvents_OnWasherEventHandler m_OnWasherDelegate;
+        public int m_dwCookie;
+
+        public void OnQUAVABEXError(ErrorCode code, string msg, ref ElisaEventFeedback refQueueEventFeedback)
+        {
+            if (m_OnQUAVABEXErrorDelegate != null)
+            {
+                m_OnQUAVABEXErrorDelegate(code, msg, out refQueueEventFeedback);
+            }
+        }
+
+        public void OnWasher(ElisaEventType emEvent, string sMsg, ref string sCurrentValue, ref ElisaEventFeedback refQueueEventFeedback)
+        {
+            if (m_OnWasherDelegate != null)
+            {
+                m_OnWasherDelegate(emEvent, sMsg, out sCurrentValue, out refQueueEventFeedback);
+            }
+        }
+
+        internal _IBDSWasherEvents_SinkHelper()
+        {
+            m_dwCookie = 0;
+            m_OnQUAVABEXErrorDelegate = null;
+            m_OnWasherDelegate = null;
+        }
+    }
+}

@@ -1,0 +1,286 @@
+namespace GarsaRix
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using System.Runtime.InteropServices.ComTypes;
+
+    internal sealed partial class _IBDSElisaSystemEvents_EventProvider : GarsaRix._IBDSElisaSystemEvents_Event, System.IDisposable
+    {
+        #region Private member
+        /// <summary>
+        /// Kept for the provider's whole life; only the connection point found through it is
+        /// released, never the container.
+        /// </summary>
+        IConnectionPointContainer m_ConnectionPointContainer;
+        /// <summary>
+        /// One sink helper per added handler, shared by all three events; null exactly when
+        /// m_ConnectionPoint is null, so a remove before any add does nothing.
+        /// </summary>
+        System.Collections.ArrayList m_aEventSinkHelpers;
+        IConnectionPoint m_ConnectionPoint;
+
+        /// <summary>
+        /// Private initializer.
+        /// </summary>
+        private void Init()
+        {
+            // Local variables.
+            IConnectionPoint l_ConnectionPoint;
+
+            // Find the connection point.
+            l_ConnectionPoint = null;
+            // Interface ID of the component's outgoing event interface, read by Guid's byte-array
+            // constructor, so the order of these bytes must stay as is.
+            Guid g = new Guid(new Byte[] { 111, 63, 143, 221, 236, 164, 80, 77, 130, 161, 53, 155, 204, 189, 146, 237 });
+            // Runs lazily on the first add and again after the last remove has released the
+            // connection point.
+            m_ConnectionPointContainer.FindConnectionPoint(ref g, out l_ConnectionPoint);
+            m_ConnectionPoint = (IConnectionPoint)l_ConnectionPoint;
+
+            // Create the list of sinks.
+            m_aEventSinkHelpers = new System.Collections.ArrayList();
+        }
+        #endregion
+
+ 
+         #region _IBDSElisaSystemEvents_Event Members
+
+        public event _IBDSElisaSystemEvents_OnQUAVABEXErrorEventHandler OnQUAVABEXError
+        {
+            // All adds and removes of the three events share one lock, so Init, Advise and the
+            // list update happen as one step.
+            add
+            {
+                // Local variables.
+                _IBDSElisaSystemEvents_SinkHelper l_EventSinkHelper;
+
+                // Thread safety.
+                lock (this)
+                {
+                    // Make sure the connection point has been initialized.
+                    if (m_ConnectionPoint == null)
+                        Init();
+
+                    // Create and intialize a sink helper.
+                    l_EventSinkHelper = new _IBDSElisaSystemEvents_SinkHelper();
+                    // Advise the connection point container of our sink (i.e. event handlers).
+                    int l_Cookie = 0;
+                    // Each handler gets its own helper and cookie, so it can be unadvised alone.
+                    // If Advise throws, nothing is added to the list.
+                    m_ConnectionPoint.Advise(l_EventSinkHelper, out l_Cookie);
+                    // Save the cookie - it's our identification for the connection.
+                    l_EventSinkHelper.m_dwCookie = l_Cookie;
+                    // Save the event handler.
+                    l_EventSinkHelper.m_OnQUAVABEXErrorDelegate = value;
+                    // Add the helper object to our internal list.
+                    m_aEventSinkHelpers.Add(l_EventSinkHelper);
+                }
+            }
+ 
+            remove
+            {
+                // Thread safety.
+                lock (this)
+                {
+                    // Make sure we've been initialized.
+                    if (m_aEventSinkHelpers != null)
+                    {
+                        // Retrieve the count.
+                        int l_Count = m_aEventSinkHelpers.Count;
+                        // iterate from 0 to count - 1.
+                        for (int l_Cpt = 0; l_Cpt < l_Count; l_Cpt = l_Cpt + 1)
+                        {
+                            // Helpers made for the other two events leave this field null and are
+                            // skipped. Only the first match is removed, so a handler added twice
+                            // needs two removes; an unknown handler is ignored.
+                            _IBDSElisaSystemEvents_SinkHelper l_EventSinkHelper = (_IBDSElisaSystemEvents_SinkHelper)m_aEventSinkHelpers[l_Cpt];
+                            // Find the sink helper identified by this event handler.
+                            if (l_EventSinkHelper.m_OnQUAVABEXErrorDelegate != null && l_EventSinkHelper.m_OnQUAVABEXErrorDelegate.Equals(value) == true)
+                            {
+                                // When found, remove it from the list.
+                                m_aEventSinkHelpers.RemoveAt(l_Cpt);
+                                // Tell the connection point this sink is no more.
+                                m_ConnectionPoint.Unadvise(l_EventSinkHelper.m_dwCookie);
+
+                                // If there's no more sink, detach from the connection point.
+                                if (l_Count <= 1)
+                                {
+                                    // l_Count was read before RemoveAt and spans helpers of all
+                                    // three events, so 1 or less means no sink is left. The point
+                                    // stays attached while any handler of any event remains;
+                                    // nulling both fields makes the next add run Init again.
+                                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                                    m_ConnectionPoint = null;
+                                    m_aEventSinkHelpers = null;
+                                }
+
+                                // Breaking right after RemoveAt keeps the loop, bounded by the
+                                // count read beforehand, from indexing past the shortened list.
+                                break;
+                            }
+                        }
+                    }
+                }
+            }
+        }
+
+        public event _IBDSElisaSystemEvents_OnElisaSystemEventHandler OnElisaSystem
+        {
+            add
+            {
+                // Local variables.
+                _IBDSElisaSystemEvents_SinkHelper l_EventSinkHelper;
+
+                // Thread safety.
+                lock (this)
+                {
+                    // Make sure the connection point has been initialized.
+                    if (m_ConnectionPoint == null)
+                        Init();
+
+                    // Create and intialize a sink helper.
+                    l_EventSinkHelper = new _IBDSElisaSystemEvents_SinkHelper();
+                    // Advise the connection point container of our sink (i.e. event handlers).
+                    int l_Cookie = 0;
+                    // Same scheme as OnQUAVABEXError; this helper carries only
+                    // m_OnElisaSystemDelegate, the field that remove matches on.
+                    m_ConnectionPoint.Advise(l_EventSinkHelper, out l_Cookie);
+                    // Save the cookie - it's our identification for the connection.
+                    l_EventSinkHelper.m_dwCookie = l_Cookie;
+                    // Save the event handler.
+                    l_EventSinkHelper.m_OnElisaSystemDelegate = value;
+                    // Add the helper object to our internal list.
+                    m_aEventSinkHelpers.Add(l_EventSinkHelper);
+                }
+            }
+ 
+            remove
+            {
+                // Thread safety.
+                lock (this)
+                {
+                    // Make sure we've been initialized.
+                    if (m_aEventSinkHelpers != null)
+                    {
+                        // Retrieve the count.
+                        int l_Count = m_aEventSinkHelpers.Count;
+                        // iterate from 0 to count - 1.
+                        for (int l_Cpt = 0; l_Cpt < l_Count; l_Cpt = l_Cpt + 1)
+                        {
+                            _IBDSElisaSystemEvents_SinkHelper l_EventSinkHelper = (_IBDSElisaSystemEvents_SinkHelper)m_aEventSinkHelpers[l_Cpt];
+                            // Find the sink helper identified by this event handler.
+                            if (l_EventSinkHelper.m_OnElisaSystemDelegate != null && l_EventSinkHelper.m_OnElisaSystemDelegate.Equals(value) == true)
+                            {
+                                // When found, remove it from the list.
+                                m_aEventSinkHelpers.RemoveAt(l_Cpt);
+                                // Tell the connection point this sink is no more.
+                                m_ConnectionPoint.Unadvise(l_EventSinkHelper.m_dwCookie);
+
+                                // If there's no more sink, detach from the connection point.
+                                if (l_Count <= 1)
+                                {
+                                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                                    m_ConnectionPoint = null;
+                                    m_aEventSinkHelpers = null;
+                                }
+
+                                break;
+                            }
+                        }
+                    }
+                }
+            }
+        }
+
+        public event _IBDSElisaSystemEvents_OnElisaSystemLoggingEventHandler OnElisaSystemLogging
+        {
+            add
+            {
+                // Local variables.
+                _IBDSElisaSystemEvents_SinkHelper l_EventSinkHelper;
+
+                // Thread safety.
+                lock (this)
+                {
+                    // Make sure the connection point has been initialized.
+                    if (m_ConnectionPoint == null)
+                        Init();
+
+                    // Create and intialize a sink helper.
+                    l_EventSinkHelper = new _IBDSElisaSystemEvents_SinkHelper();
+                    // Advise the connection point container of our sink (i.e. event handlers).
+                    int l_Cookie = 0;
+                    // Same scheme again; only m_OnElisaSystemLoggingDelegate is set, so removing a
+                    // logging handler never touches helpers of the other two events.
+                    m_ConnectionPoint.Advise(l_EventSinkHelper, out l_Cookie);
+                    // Save the cookie - it's our identification for the connection.
+                    l_EventSinkHelper.m_dwCookie = l_Cookie;
+                    // Save the event handler.
+                    l_EventSinkHelper.m_OnElisaSystemLoggingDelegate = value;
+                    // Add the helper object to our internal list.
+                    m_aEventSinkHelpers.Add(l_EventSinkHelper);
+                }
+            }
+ 
+            remove
+            {
+                // Thread safety.
+                lock (this)
+                {
+                    // Make sure we've been initialized.
+                    if (m_aEventSinkHelpers != null)
+                    {
+                        // Retrieve the count.
+                        int l_Count = m_aEventSinkHelpers.Count;
+                        // iterate from 0 to count - 1.
+                        for (int l_Cpt = 0; l_Cpt < l_Count; l_Cpt = l_Cpt + 1)
+                        {
+                            _IBDSElisaSystemEvents_SinkHelper l_EventSinkHelper = (_IBDSElisaSystemEvents_SinkHelper)m_aEventSinkHelpers[l_Cpt];
+                            // Find the sink helper identified by this event handler.
+                            if (l_EventSinkHelper.m_OnElisaSystemLoggingDelegate != null && l_EventSinkHelper.m_OnElisaSystemLoggingDelegate.Equals(value) == true)
+                            {
+                                // When found, remove it from the list.
+                                m_aEventSinkHelpers.RemoveAt(l_Cpt);
+                                // Tell the connection point this sink is no more.
+                                m_ConnectionPoint.Unadvise(l_EventSinkHelper.m_dwCookie);
+
+                                // If there's no more sink, detach from the connection point.
+                                if (l_Count <= 1)
+                                {
+                                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                                    m_ConnectionPoint = null;
+                                    m_aEventSinkHelpers = null;
+                                }
+
+                                break;
+                            }
+                        }
+                    }
+                }
+            }
+        }
+
+
+        #endregion
+ 
+        /// <summary>
+        /// The cast fails here if the object is not a connection point container; the lookup itself
+        /// waits for the first add.
+        /// </summary>
+        public _IBDSElisaSystemEvents_EventProvider(object container)
+        {
+            m_ConnectionPointContainer = (IConnectionPointContainer)container;
+        }
+ 
+        #region IDisposable Members
+ 
+        public void Dispose()
+        {
+            // SuppressFinalize after the explicit call stops the runtime from running the
+            // finalizer again.
+            Finalize();
+            System.GC.SuppressFinalize(this);
+        }
+        #endregion
+    }
+}
