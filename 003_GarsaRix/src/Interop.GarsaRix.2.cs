@@ -29,141 +29,147 @@ namespace GarsaRix
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
-		public void add_OnQUAVABEXError(_IBDSWasherEvents_OnQUAVABEXErrorEventHandler handler)
+		public event _IBDSWasherEvents_OnQUAVABEXErrorEventHandler OnQUAVABEXError
 		{
-			_IBDSWasherEvents_SinkHelper pEventSink;
-			int iCookie;
-			try
+			add
 			{
-				// One lock on this instance serializes add, remove and Init for both events, since
-				// they share the list and the connection point.
-				System.Threading.Monitor.Enter(this);
-				// The connection point is looked up lazily: on the first add, and again after the
-				// last removal released it.
-				if ((ReferenceEquals(m_ConnectionPoint, null)))
+				_IBDSWasherEvents_SinkHelper pEventSink;
+				int iCookie;
+				try
 				{
-					Init();
-				}
-				pEventSink = new _IBDSWasherEvents_SinkHelper();
-				iCookie = 0;
-				// Each handler gets its own sink and its own Advise connection. If Advise throws,
-				// the sink is never added to the list.
-				m_ConnectionPoint.Advise(pEventSink, out iCookie);
-				// The cookie is kept on the sink because Unadvise needs it to end this particular
-				// connection.
-				pEventSink.m_dwCookie = iCookie;
-				pEventSink.m_OnQUAVABEXErrorDelegate = handler;
-				m_aEventSinkHelpers.Add((System.Object)(pEventSink));
-			}
-			finally
-			{
-				System.Threading.Monitor.Exit(this);
-			}
-		}
-
-		public void remove_OnQUAVABEXError(_IBDSWasherEvents_OnQUAVABEXErrorEventHandler handler)
-		{
-			try
-			{
-				System.Threading.Monitor.Enter(this);
-				// Null before the first add or after the last removal, so removing a handler then
-				// does nothing, as does removing an unknown handler.
-				if ((m_aEventSinkHelpers != null))
-				{
-					int iCount;
-					iCount = m_aEventSinkHelpers.Count;
-					for (int i = 0; i < iCount; i++)
+					// One lock on this instance serializes add, remove and Init for both events, since
+					// they share the list and the connection point.
+					System.Threading.Monitor.Enter(this);
+					// The connection point is looked up lazily: on the first add, and again after the
+					// last removal released it.
+					if ((ReferenceEquals(m_ConnectionPoint, null)))
 					{
-						_IBDSWasherEvents_SinkHelper pCurSinkHelper;
-						pCurSinkHelper = ((_IBDSWasherEvents_SinkHelper)(m_aEventSinkHelpers[i]));
-						// Each sink carries only the delegate it was added with, so the null check
-						// keeps a handler of the other event type from matching. Delegate Equals
-						// compares target and method.
-						if ((((pCurSinkHelper.m_OnQUAVABEXErrorDelegate != null) 
-									&& Equals(pCurSinkHelper.m_OnQUAVABEXErrorDelegate, handler)) 
-									== true))
+						Init();
+					}
+					pEventSink = new _IBDSWasherEvents_SinkHelper();
+					iCookie = 0;
+					// Each handler gets its own sink and its own Advise connection. If Advise throws,
+					// the sink is never added to the list.
+					m_ConnectionPoint.Advise(pEventSink, out iCookie);
+					// The cookie is kept on the sink because Unadvise needs it to end this particular
+					// connection.
+					pEventSink.m_dwCookie = iCookie;
+					pEventSink.m_OnQUAVABEXErrorDelegate = value;
+					m_aEventSinkHelpers.Add((System.Object)(pEventSink));
+				}
+				finally
+				{
+					System.Threading.Monitor.Exit(this);
+				}
+			}
+
+			remove
+			{
+				try
+				{
+					System.Threading.Monitor.Enter(this);
+					// Null before the first add or after the last removal, so removing a handler then
+					// does nothing, as does removing an unknown handler.
+					if ((m_aEventSinkHelpers != null))
+					{
+						int iCount;
+						iCount = m_aEventSinkHelpers.Count;
+						for (int i = 0; i < iCount; i++)
 						{
-							// Only the first match is removed, so a handler added twice needs two
-							// removals. The loop breaks right after RemoveAt, so the shifted
-							// indexes are never read.
-							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(pCurSinkHelper.m_dwCookie);
-							// iCount was taken before RemoveAt, so 1 means the list is now empty.
-							// Releasing and nulling both fields makes the next add run Init again.
-							if ((iCount == 1))
+							_IBDSWasherEvents_SinkHelper pCurSinkHelper;
+							pCurSinkHelper = ((_IBDSWasherEvents_SinkHelper)(m_aEventSinkHelpers[i]));
+							// Each sink carries only the delegate it was added with, so the null check
+							// keeps a handler of the other event type from matching. Delegate Equals
+							// compares target and method.
+							if ((((pCurSinkHelper.m_OnQUAVABEXErrorDelegate != null) 
+										&& Equals(pCurSinkHelper.m_OnQUAVABEXErrorDelegate, value)) 
+										== true))
 							{
-								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
-								m_ConnectionPoint = null;
-								m_aEventSinkHelpers = null;
+								// Only the first match is removed, so a handler added twice needs two
+								// removals. The loop breaks right after RemoveAt, so the shifted
+								// indexes are never read.
+								m_aEventSinkHelpers.RemoveAt(i);
+								m_ConnectionPoint.Unadvise(pCurSinkHelper.m_dwCookie);
+								// iCount was taken before RemoveAt, so 1 means the list is now empty.
+								// Releasing and nulling both fields makes the next add run Init again.
+								if ((iCount == 1))
+								{
+									System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+									m_ConnectionPoint = null;
+									m_aEventSinkHelpers = null;
+								}
+								break;
 							}
-							break;
 						}
 					}
 				}
-			}
-			finally
-			{
-				System.Threading.Monitor.Exit(this);
-			}
-		}
-
-		public void add_OnWasher(_IBDSWasherEvents_OnWasherEventHandler handler)
-		{
-			_IBDSWasherEvents_SinkHelper pEventSink;
-			int iCookie;
-			try
-			{
-				System.Threading.Monitor.Enter(this);
-				if ((ReferenceEquals(m_ConnectionPoint, null)))
+				finally
 				{
-					Init();
+					System.Threading.Monitor.Exit(this);
 				}
-				pEventSink = new _IBDSWasherEvents_SinkHelper();
-				iCookie = 0;
-				m_ConnectionPoint.Advise(pEventSink, out iCookie);
-				pEventSink.m_dwCookie = iCookie;
-				pEventSink.m_OnWasherDelegate = handler;
-				m_aEventSinkHelpers.Add((System.Object)(pEventSink));
-			}
-			finally
-			{
-				System.Threading.Monitor.Exit(this);
 			}
 		}
 
-		public void remove_OnWasher(_IBDSWasherEvents_OnWasherEventHandler handler)
+		public event _IBDSWasherEvents_OnWasherEventHandler OnWasher
 		{
-			try
+			add
 			{
-				System.Threading.Monitor.Enter(this);
-				if ((m_aEventSinkHelpers != null))
+				_IBDSWasherEvents_SinkHelper pEventSink;
+				int iCookie;
+				try
 				{
-					int iCount;
-					iCount = m_aEventSinkHelpers.Count;
-					for (int i = 0; i < iCount; i++)
+					System.Threading.Monitor.Enter(this);
+					if ((ReferenceEquals(m_ConnectionPoint, null)))
 					{
-						_IBDSWasherEvents_SinkHelper pCurSinkHelper;
-						pCurSinkHelper = ((_IBDSWasherEvents_SinkHelper)(m_aEventSinkHelpers[i]));
-						if ((((pCurSinkHelper.m_OnWasherDelegate != null) 
-									&& Equals(pCurSinkHelper.m_OnWasherDelegate, handler)) 
-									== true))
+						Init();
+					}
+					pEventSink = new _IBDSWasherEvents_SinkHelper();
+					iCookie = 0;
+					m_ConnectionPoint.Advise(pEventSink, out iCookie);
+					pEventSink.m_dwCookie = iCookie;
+					pEventSink.m_OnWasherDelegate = value;
+					m_aEventSinkHelpers.Add((System.Object)(pEventSink));
+				}
+				finally
+				{
+					System.Threading.Monitor.Exit(this);
+				}
+			}
+
+			remove
+			{
+				try
+				{
+					System.Threading.Monitor.Enter(this);
+					if ((m_aEventSinkHelpers != null))
+					{
+						int iCount;
+						iCount = m_aEventSinkHelpers.Count;
+						for (int i = 0; i < iCount; i++)
 						{
-							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(pCurSinkHelper.m_dwCookie);
-							if ((iCount == 1))
+							_IBDSWasherEvents_SinkHelper pCurSinkHelper;
+							pCurSinkHelper = ((_IBDSWasherEvents_SinkHelper)(m_aEventSinkHelpers[i]));
+							if ((((pCurSinkHelper.m_OnWasherDelegate != null) 
+										&& Equals(pCurSinkHelper.m_OnWasherDelegate, value)) 
+										== true))
 							{
-								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
-								m_ConnectionPoint = null;
-								m_aEventSinkHelpers = null;
+								m_aEventSinkHelpers.RemoveAt(i);
+								m_ConnectionPoint.Unadvise(pCurSinkHelper.m_dwCookie);
+								if ((iCount == 1))
+								{
+									System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+									m_ConnectionPoint = null;
+									m_aEventSinkHelpers = null;
+								}
+								break;
 							}
-							break;
 						}
 					}
 				}
-			}
-			finally
-			{
-				System.Threading.Monitor.Exit(this);
+				finally
+				{
+					System.Threading.Monitor.Exit(this);
+				}
 			}
 		}
 
@@ -176,7 +182,6 @@ namespace GarsaRix
 
 		public void Dispose()
 		{
-			this.Finalize();
 			System.GC.SuppressFinalize(this);
 		}
 	}
@@ -198,129 +203,135 @@ namespace GarsaRix
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
-		public void add_OnQUAVABEXError(_IBDSReaderEvents_OnQUAVABEXErrorEventHandler handler)
+		public event _IBDSReaderEvents_OnQUAVABEXErrorEventHandler OnQUAVABEXError
 		{
-			_IBDSReaderEvents_SinkHelper pEventSink;
-			int iCookie;
-			try
+			add
 			{
-				System.Threading.Monitor.Enter(this);
-				// Lazy lookup on the first add and after the last removal.
-				if ((ReferenceEquals(m_ConnectionPoint, null)))
+				_IBDSReaderEvents_SinkHelper pEventSink;
+				int iCookie;
+				try
 				{
-					Init();
-				}
-				pEventSink = new _IBDSReaderEvents_SinkHelper();
-				iCookie = 0;
-				// One Advise per handler; the sink is listed only after Advise succeeds.
-				m_ConnectionPoint.Advise(pEventSink, out iCookie);
-				pEventSink.m_dwCookie = iCookie;
-				pEventSink.m_OnQUAVABEXErrorDelegate = handler;
-				m_aEventSinkHelpers.Add((System.Object)(pEventSink));
-			}
-			finally
-			{
-				System.Threading.Monitor.Exit(this);
-			}
-		}
-
-		public void remove_OnQUAVABEXError(_IBDSReaderEvents_OnQUAVABEXErrorEventHandler handler)
-		{
-			try
-			{
-				System.Threading.Monitor.Enter(this);
-				if ((m_aEventSinkHelpers != null))
-				{
-					int iCount;
-					iCount = m_aEventSinkHelpers.Count;
-					for (int i = 0; i < iCount; i++)
+					System.Threading.Monitor.Enter(this);
+					// Lazy lookup on the first add and after the last removal.
+					if ((ReferenceEquals(m_ConnectionPoint, null)))
 					{
-						_IBDSReaderEvents_SinkHelper pCurSinkHelper;
-						pCurSinkHelper = ((_IBDSReaderEvents_SinkHelper)(m_aEventSinkHelpers[i]));
-						// Only sinks holding this event's delegate can match, and only the first
-						// match is removed.
-						if ((((pCurSinkHelper.m_OnQUAVABEXErrorDelegate != null) 
-									&& Equals(pCurSinkHelper.m_OnQUAVABEXErrorDelegate, handler)) 
-									== true))
+						Init();
+					}
+					pEventSink = new _IBDSReaderEvents_SinkHelper();
+					iCookie = 0;
+					// One Advise per handler; the sink is listed only after Advise succeeds.
+					m_ConnectionPoint.Advise(pEventSink, out iCookie);
+					pEventSink.m_dwCookie = iCookie;
+					pEventSink.m_OnQUAVABEXErrorDelegate = value;
+					m_aEventSinkHelpers.Add((System.Object)(pEventSink));
+				}
+				finally
+				{
+					System.Threading.Monitor.Exit(this);
+				}
+			}
+
+			remove
+			{
+				try
+				{
+					System.Threading.Monitor.Enter(this);
+					if ((m_aEventSinkHelpers != null))
+					{
+						int iCount;
+						iCount = m_aEventSinkHelpers.Count;
+						for (int i = 0; i < iCount; i++)
 						{
-							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(pCurSinkHelper.m_dwCookie);
-							// Count taken before removal; 1 means the last sink is gone, so the
-							// connection point is released.
-							if ((iCount == 1))
+							_IBDSReaderEvents_SinkHelper pCurSinkHelper;
+							pCurSinkHelper = ((_IBDSReaderEvents_SinkHelper)(m_aEventSinkHelpers[i]));
+							// Only sinks holding this event's delegate can match, and only the first
+							// match is removed.
+							if ((((pCurSinkHelper.m_OnQUAVABEXErrorDelegate != null) 
+										&& Equals(pCurSinkHelper.m_OnQUAVABEXErrorDelegate, value)) 
+										== true))
 							{
-								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
-								m_ConnectionPoint = null;
-								m_aEventSinkHelpers = null;
+								m_aEventSinkHelpers.RemoveAt(i);
+								m_ConnectionPoint.Unadvise(pCurSinkHelper.m_dwCookie);
+								// Count taken before removal; 1 means the last sink is gone, so the
+								// connection point is released.
+								if ((iCount == 1))
+								{
+									System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+									m_ConnectionPoint = null;
+									m_aEventSinkHelpers = null;
+								}
+								break;
 							}
-							break;
 						}
 					}
 				}
-			}
-			finally
-			{
-				System.Threading.Monitor.Exit(this);
-			}
-		}
-
-		public void add_OnReader(_IBDSReaderEvents_OnReaderEventHandler handler)
-		{
-			_IBDSReaderEvents_SinkHelper pEventSink;
-			int iCookie;
-			try
-			{
-				System.Threading.Monitor.Enter(this);
-				if ((ReferenceEquals(m_ConnectionPoint, null)))
+				finally
 				{
-					Init();
+					System.Threading.Monitor.Exit(this);
 				}
-				pEventSink = new _IBDSReaderEvents_SinkHelper();
-				iCookie = 0;
-				m_ConnectionPoint.Advise(pEventSink, out iCookie);
-				pEventSink.m_dwCookie = iCookie;
-				pEventSink.m_OnReaderDelegate = handler;
-				m_aEventSinkHelpers.Add((System.Object)(pEventSink));
-			}
-			finally
-			{
-				System.Threading.Monitor.Exit(this);
 			}
 		}
 
-		public void remove_OnReader(_IBDSReaderEvents_OnReaderEventHandler handler)
+		public event _IBDSReaderEvents_OnReaderEventHandler OnReader
 		{
-			try
+			add
 			{
-				System.Threading.Monitor.Enter(this);
-				if ((m_aEventSinkHelpers != null))
+				_IBDSReaderEvents_SinkHelper pEventSink;
+				int iCookie;
+				try
 				{
-					int iCount;
-					iCount = m_aEventSinkHelpers.Count;
-					for (int i = 0; i < iCount; i++)
+					System.Threading.Monitor.Enter(this);
+					if ((ReferenceEquals(m_ConnectionPoint, null)))
 					{
-						_IBDSReaderEvents_SinkHelper pCurSinkHelper;
-						pCurSinkHelper = ((_IBDSReaderEvents_SinkHelper)(m_aEventSinkHelpers[i]));
-						if ((((pCurSinkHelper.m_OnReaderDelegate != null) 
-									&& Equals(pCurSinkHelper.m_OnReaderDelegate, handler)) 
-									== true))
+						Init();
+					}
+					pEventSink = new _IBDSReaderEvents_SinkHelper();
+					iCookie = 0;
+					m_ConnectionPoint.Advise(pEventSink, out iCookie);
+					pEventSink.m_dwCookie = iCookie;
+					pEventSink.m_OnReaderDelegate = value;
+					m_aEventSinkHelpers.Add((System.Object)(pEventSink));
+				}
+				finally
+				{
+					System.Threading.Monitor.Exit(this);
+				}
+			}
+
+			remove
+			{
+				try
+				{
+					System.Threading.Monitor.Enter(this);
+					if ((m_aEventSinkHelpers != null))
+					{
+						int iCount;
+						iCount = m_aEventSinkHelpers.Count;
+						for (int i = 0; i < iCount; i++)
 						{
-							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(pCurSinkHelper.m_dwCookie);
-							if ((iCount == 1))
+							_IBDSReaderEvents_SinkHelper pCurSinkHelper;
+							pCurSinkHelper = ((_IBDSReaderEvents_SinkHelper)(m_aEventSinkHelpers[i]));
+							if ((((pCurSinkHelper.m_OnReaderDelegate != null) 
+										&& Equals(pCurSinkHelper.m_OnReaderDelegate, value)) 
+										== true))
 							{
-								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
-								m_ConnectionPoint = null;
-								m_aEventSinkHelpers = null;
+								m_aEventSinkHelpers.RemoveAt(i);
+								m_ConnectionPoint.Unadvise(pCurSinkHelper.m_dwCookie);
+								if ((iCount == 1))
+								{
+									System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+									m_ConnectionPoint = null;
+									m_aEventSinkHelpers = null;
+								}
+								break;
 							}
-							break;
 						}
 					}
 				}
-			}
-			finally
-			{
-				System.Threading.Monitor.Exit(this);
+				finally
+				{
+					System.Threading.Monitor.Exit(this);
+				}
 			}
 		}
 
@@ -331,7 +342,6 @@ namespace GarsaRix
 
 		public void Dispose()
 		{
-			this.Finalize();
 			System.GC.SuppressFinalize(this);
 		}
 	}
@@ -353,129 +363,135 @@ namespace GarsaRix
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
-		public void add_OnQUAVABEXError(_IBDSManualEvents_OnQUAVABEXErrorEventHandler handler)
+		public event _IBDSManualEvents_OnQUAVABEXErrorEventHandler OnQUAVABEXError
 		{
-			_IBDSManualEvents_SinkHelper pEventSink;
-			int iCookie;
-			try
+			add
 			{
-				System.Threading.Monitor.Enter(this);
-				// Lazy lookup on the first add and after the last removal.
-				if ((ReferenceEquals(m_ConnectionPoint, null)))
+				_IBDSManualEvents_SinkHelper pEventSink;
+				int iCookie;
+				try
 				{
-					Init();
-				}
-				pEventSink = new _IBDSManualEvents_SinkHelper();
-				iCookie = 0;
-				// One Advise per handler; the sink is listed only after Advise succeeds.
-				m_ConnectionPoint.Advise(pEventSink, out iCookie);
-				pEventSink.m_dwCookie = iCookie;
-				pEventSink.m_OnQUAVABEXErrorDelegate = handler;
-				m_aEventSinkHelpers.Add((System.Object)(pEventSink));
-			}
-			finally
-			{
-				System.Threading.Monitor.Exit(this);
-			}
-		}
-
-		public void remove_OnQUAVABEXError(_IBDSManualEvents_OnQUAVABEXErrorEventHandler handler)
-		{
-			try
-			{
-				System.Threading.Monitor.Enter(this);
-				if ((m_aEventSinkHelpers != null))
-				{
-					int iCount;
-					iCount = m_aEventSinkHelpers.Count;
-					for (int i = 0; i < iCount; i++)
+					System.Threading.Monitor.Enter(this);
+					// Lazy lookup on the first add and after the last removal.
+					if ((ReferenceEquals(m_ConnectionPoint, null)))
 					{
-						_IBDSManualEvents_SinkHelper pCurSinkHelper;
-						pCurSinkHelper = ((_IBDSManualEvents_SinkHelper)(m_aEventSinkHelpers[i]));
-						// Only sinks holding this event's delegate can match, and only the first
-						// match is removed.
-						if ((((pCurSinkHelper.m_OnQUAVABEXErrorDelegate != null) 
-									&& Equals(pCurSinkHelper.m_OnQUAVABEXErrorDelegate, handler)) 
-									== true))
+						Init();
+					}
+					pEventSink = new _IBDSManualEvents_SinkHelper();
+					iCookie = 0;
+					// One Advise per handler; the sink is listed only after Advise succeeds.
+					m_ConnectionPoint.Advise(pEventSink, out iCookie);
+					pEventSink.m_dwCookie = iCookie;
+					pEventSink.m_OnQUAVABEXErrorDelegate = value;
+					m_aEventSinkHelpers.Add((System.Object)(pEventSink));
+				}
+				finally
+				{
+					System.Threading.Monitor.Exit(this);
+				}
+			}
+
+			remove
+			{
+				try
+				{
+					System.Threading.Monitor.Enter(this);
+					if ((m_aEventSinkHelpers != null))
+					{
+						int iCount;
+						iCount = m_aEventSinkHelpers.Count;
+						for (int i = 0; i < iCount; i++)
 						{
-							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(pCurSinkHelper.m_dwCookie);
-							// Count taken before removal; 1 means the last sink is gone, so the
-							// connection point is released.
-							if ((iCount == 1))
+							_IBDSManualEvents_SinkHelper pCurSinkHelper;
+							pCurSinkHelper = ((_IBDSManualEvents_SinkHelper)(m_aEventSinkHelpers[i]));
+							// Only sinks holding this event's delegate can match, and only the first
+							// match is removed.
+							if ((((pCurSinkHelper.m_OnQUAVABEXErrorDelegate != null) 
+										&& Equals(pCurSinkHelper.m_OnQUAVABEXErrorDelegate, value)) 
+										== true))
 							{
-								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
-								m_ConnectionPoint = null;
-								m_aEventSinkHelpers = null;
+								m_aEventSinkHelpers.RemoveAt(i);
+								m_ConnectionPoint.Unadvise(pCurSinkHelper.m_dwCookie);
+								// Count taken before removal; 1 means the last sink is gone, so the
+								// connection point is released.
+								if ((iCount == 1))
+								{
+									System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+									m_ConnectionPoint = null;
+									m_aEventSinkHelpers = null;
+								}
+								break;
 							}
-							break;
 						}
 					}
 				}
-			}
-			finally
-			{
-				System.Threading.Monitor.Exit(this);
-			}
-		}
-
-		public void add_OnManual(_IBDSManualEvents_OnManualEventHandler handler)
-		{
-			_IBDSManualEvents_SinkHelper pEventSink;
-			int iCookie;
-			try
-			{
-				System.Threading.Monitor.Enter(this);
-				if ((ReferenceEquals(m_ConnectionPoint, null)))
+				finally
 				{
-					Init();
+					System.Threading.Monitor.Exit(this);
 				}
-				pEventSink = new _IBDSManualEvents_SinkHelper();
-				iCookie = 0;
-				m_ConnectionPoint.Advise(pEventSink, out iCookie);
-				pEventSink.m_dwCookie = iCookie;
-				pEventSink.m_OnManualDelegate = handler;
-				m_aEventSinkHelpers.Add((System.Object)(pEventSink));
-			}
-			finally
-			{
-				System.Threading.Monitor.Exit(this);
 			}
 		}
 
-		public void remove_OnManual(_IBDSManualEvents_OnManualEventHandler handler)
+		public event _IBDSManualEvents_OnManualEventHandler OnManual
 		{
-			try
+			add
 			{
-				System.Threading.Monitor.Enter(this);
-				if ((m_aEventSinkHelpers != null))
+				_IBDSManualEvents_SinkHelper pEventSink;
+				int iCookie;
+				try
 				{
-					int iCount;
-					iCount = m_aEventSinkHelpers.Count;
-					for (int i = 0; i < iCount; i++)
+					System.Threading.Monitor.Enter(this);
+					if ((ReferenceEquals(m_ConnectionPoint, null)))
 					{
-						_IBDSManualEvents_SinkHelper pCurSinkHelper;
-						pCurSinkHelper = ((_IBDSManualEvents_SinkHelper)(m_aEventSinkHelpers[i]));
-						if ((((pCurSinkHelper.m_OnManualDelegate != null) 
-									&& Equals(pCurSinkHelper.m_OnManualDelegate, handler)) 
-									== true))
+						Init();
+					}
+					pEventSink = new _IBDSManualEvents_SinkHelper();
+					iCookie = 0;
+					m_ConnectionPoint.Advise(pEventSink, out iCookie);
+					pEventSink.m_dwCookie = iCookie;
+					pEventSink.m_OnManualDelegate = value;
+					m_aEventSinkHelpers.Add((System.Object)(pEventSink));
+				}
+				finally
+				{
+					System.Threading.Monitor.Exit(this);
+				}
+			}
+
+			remove
+			{
+				try
+				{
+					System.Threading.Monitor.Enter(this);
+					if ((m_aEventSinkHelpers != null))
+					{
+						int iCount;
+						iCount = m_aEventSinkHelpers.Count;
+						for (int i = 0; i < iCount; i++)
 						{
-							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(pCurSinkHelper.m_dwCookie);
-							if ((iCount == 1))
+							_IBDSManualEvents_SinkHelper pCurSinkHelper;
+							pCurSinkHelper = ((_IBDSManualEvents_SinkHelper)(m_aEventSinkHelpers[i]));
+							if ((((pCurSinkHelper.m_OnManualDelegate != null) 
+										&& Equals(pCurSinkHelper.m_OnManualDelegate, value)) 
+										== true))
 							{
-								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
-								m_ConnectionPoint = null;
-								m_aEventSinkHelpers = null;
+								m_aEventSinkHelpers.RemoveAt(i);
+								m_ConnectionPoint.Unadvise(pCurSinkHelper.m_dwCookie);
+								if ((iCount == 1))
+								{
+									System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+									m_ConnectionPoint = null;
+									m_aEventSinkHelpers = null;
+								}
+								break;
 							}
-							break;
 						}
 					}
 				}
-			}
-			finally
-			{
-				System.Threading.Monitor.Exit(this);
+				finally
+				{
+					System.Threading.Monitor.Exit(this);
+				}
 			}
 		}
 
@@ -486,7 +502,6 @@ namespace GarsaRix
 
 		public void Dispose()
 		{
-			this.Finalize();
 			System.GC.SuppressFinalize(this);
 		}
 	}

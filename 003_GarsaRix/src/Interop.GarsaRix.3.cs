@@ -136,5 +136,7 @@ namespace GarsaRix
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(0x15)]
         public virtual extern bool Dispense([In] StepExeCmd cmd, [MarshalAs(UnmanagedType.BStr), In] string xml, [MarshalAs(UnmanagedType.BStr)] out string xmlFeedback);
+        public virtual extern event _IBDSDispenserEvents_OnQUAVABEXErrorEventHandler OnQUAVABEXError;
+        public virtual extern event _IBDSDispenserEvents_OnDispenserEventHandler OnDispenser;
     }
 }

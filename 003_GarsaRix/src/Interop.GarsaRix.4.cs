@@ -79,6 +79,9 @@ namespace GarsaRix
         [return: MarshalAs(UnmanagedType.VariantBool)]
         [DispId(0x1b)]
         public virtual extern bool DoXml([In] int reserved, [In] StepExeCmd cmd, [In, MarshalAs(UnmanagedType.BStr)] string xmlIn, [Out, MarshalAs(UnmanagedType.BStr)] out string xmlOut);
+        public virtual extern event _IBDSElisaSystemEvents_OnQUAVABEXErrorEventHandler OnQUAVABEXError;
+        public virtual extern event _IBDSElisaSystemEvents_OnElisaSystemEventHandler OnElisaSystem;
+        public virtual extern event _IBDSElisaSystemEvents_OnElisaSystemLoggingEventHandler OnElisaSystemLogging;
     }
 
     /// <summary>
@@ -132,6 +135,8 @@ namespace GarsaRix
         [return: MarshalAs(UnmanagedType.VariantBool)]
         [DispId(0x16)]
         public virtual extern bool SetTemperature([In] StepExeCmd cmd, [In, MarshalAs(UnmanagedType.BStr)] string xmlSetup, [Out, MarshalAs(UnmanagedType.BStr)] out string xmlFeedback);
+        public virtual extern event _IBDSIncubatorEvents_OnQUAVABEXErrorEventHandler OnQUAVABEXError;
+        public virtual extern event _IBDSIncubatorEvents_OnIncubatorEventHandler OnIncubator;
     }
 
     /// <summary>
@@ -181,5 +186,7 @@ namespace GarsaRix
         [return: MarshalAs(UnmanagedType.VariantBool)]
         [DispId(0x15)]
         public virtual extern bool ManualStep([In] StepExeCmd cmd, [In, MarshalAs(UnmanagedType.BStr)] string xml, [Out, MarshalAs(UnmanagedType.BStr)] out string xmlFeedback);
+        public virtual extern event _IBDSManualEvents_OnQUAVABEXErrorEventHandler OnQUAVABEXError;
+        public virtual extern event _IBDSManualEvents_OnManualEventHandler OnManual;
     }
 }

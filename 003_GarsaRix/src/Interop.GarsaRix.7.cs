@@ -242,7 +242,7 @@ namespace GarsaRix
 			ErrorCode err,
 			[MarshalAs(UnmanagedType.BStr)]
 			string errMsg,
-			[Out] out ElisaEventFeedback IsHandled);
+			ref ElisaEventFeedback IsHandled);
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[DispId(2)]
@@ -251,8 +251,8 @@ namespace GarsaRix
 			[MarshalAs(UnmanagedType.BStr)]
 			string xmlInfo,
 			[MarshalAs(UnmanagedType.BStr)]
-			out string xmlFeedback,
-			[Out] out ElisaEventFeedback feedback);
+			ref string xmlFeedback,
+			ref ElisaEventFeedback feedback);
 	}
 	[ComImport]
 	[System.Runtime.InteropServices.TypeLibType((short)4096)]
@@ -266,7 +266,7 @@ namespace GarsaRix
 			ErrorCode err,
 			[MarshalAs(UnmanagedType.BStr)]
 			string errMsg,
-			[Out] out ElisaEventFeedback IsHandled);
+			ref ElisaEventFeedback IsHandled);
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[DispId(2)]
@@ -275,8 +275,8 @@ namespace GarsaRix
 			[MarshalAs(UnmanagedType.BStr)]
 			string xmlInfo,
 			[MarshalAs(UnmanagedType.BStr)]
-			out string xmlFeedback,
-			[Out] out ElisaEventFeedback feedback);
+			ref string xmlFeedback,
+			ref ElisaEventFeedback feedback);
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[DispId(3)]
@@ -298,7 +298,7 @@ namespace GarsaRix
 			ErrorCode err,
 			[MarshalAs(UnmanagedType.BStr)]
 			string errMsg,
-			[Out] out ElisaEventFeedback IsHandled);
+			ref ElisaEventFeedback IsHandled);
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[DispId(2)]
@@ -307,8 +307,8 @@ namespace GarsaRix
 			[MarshalAs(UnmanagedType.BStr)]
 			string xmlInfo,
 			[MarshalAs(UnmanagedType.BStr)]
-			out string xmlFeedback,
-			[Out] out ElisaEventFeedback feedback);
+			ref string xmlFeedback,
+			ref ElisaEventFeedback feedback);
 	}
 	[ComImport]
 	[System.Runtime.InteropServices.TypeLibType((short)4096)]
@@ -322,7 +322,7 @@ namespace GarsaRix
 			ErrorCode err,
 			[MarshalAs(UnmanagedType.BStr)]
 			string errMsg,
-			[Out] out ElisaEventFeedback IsHandled);
+			ref ElisaEventFeedback IsHandled);
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[DispId(2)]
@@ -331,8 +331,8 @@ namespace GarsaRix
 			[MarshalAs(UnmanagedType.BStr)]
 			string xmlInfo,
 			[MarshalAs(UnmanagedType.BStr)]
-			out string xmlFeedback,
-			[Out] out ElisaEventFeedback feedback);
+			ref string xmlFeedback,
+			ref ElisaEventFeedback feedback);
 	}
 	[ComImport]
 	[System.Runtime.InteropServices.TypeLibType((short)4096)]
@@ -346,7 +346,7 @@ namespace GarsaRix
 			ErrorCode err,
 			[MarshalAs(UnmanagedType.BStr)]
 			string errMsg,
-			[Out] out ElisaEventFeedback IsHandled);
+			ref ElisaEventFeedback IsHandled);
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[DispId(2)]
@@ -355,8 +355,8 @@ namespace GarsaRix
 			[MarshalAs(UnmanagedType.BStr)]
 			string xmlInfo,
 			[MarshalAs(UnmanagedType.BStr)]
-			out string xmlFeedback,
-			[Out] out ElisaEventFeedback feedback);
+			ref string xmlFeedback,
+			ref ElisaEventFeedback feedback);
 	}
 	[ComImport]
 	[System.Runtime.InteropServices.TypeLibType((short)4096)]
@@ -370,7 +370,7 @@ namespace GarsaRix
 			ErrorCode err,
 			[MarshalAs(UnmanagedType.BStr)]
 			string errMsg,
-			[Out] out ElisaEventFeedback IsHandled);
+			ref ElisaEventFeedback IsHandled);
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[DispId(2)]
@@ -379,8 +379,8 @@ namespace GarsaRix
 			[MarshalAs(UnmanagedType.BStr)]
 			string xmlInfo,
 			[MarshalAs(UnmanagedType.BStr)]
-			out string xmlFeedback,
-			[Out] out ElisaEventFeedback feedback);
+			ref string xmlFeedback,
+			ref ElisaEventFeedback feedback);
 	}
 	[ComImport]
 	[System.Runtime.InteropServices.TypeLibType((short)4096)]
@@ -394,7 +394,7 @@ namespace GarsaRix
 			ErrorCode err,
 			[MarshalAs(UnmanagedType.BStr)]
 			string errMsg,
-			[Out] out ElisaEventFeedback IsHandled);
+			ref ElisaEventFeedback IsHandled);
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[DispId(2)]
@@ -403,8 +403,8 @@ namespace GarsaRix
 			[In,MarshalAs(UnmanagedType.BStr)]
 			string xmlInfo,
 			[MarshalAs(UnmanagedType.BStr)]
-			out string xmlFeedback,
-			[Out] out ElisaEventFeedback feedback);
+			ref string xmlFeedback,
+			ref ElisaEventFeedback feedback);
 	}
 	// 
 	// GarsaRix Callback Delegate Definitions

@@ -102,5 +102,7 @@ namespace GarsaRix
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(22)]
         public virtual extern bool RequestDataXml([In] DataRequest type, [Out, MarshalAs(UnmanagedType.BStr)] out string xmlData);
+        public virtual extern event _IBDSReaderEvents_OnQUAVABEXErrorEventHandler OnQUAVABEXError;
+        public virtual extern event _IBDSReaderEvents_OnReaderEventHandler OnReader;
     }
 }

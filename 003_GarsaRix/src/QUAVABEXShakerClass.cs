@@ -87,5 +87,7 @@ namespace GarsaRix
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(21)]
         public virtual extern bool Shake([In] StepExeCmd cmd, [In, MarshalAs(UnmanagedType.BStr)] string xml, [Out, MarshalAs(UnmanagedType.BStr)] out string xmlFeedback);
+        public virtual extern event _IBDSShakerEvents_OnQUAVABEXErrorEventHandler OnQUAVABEXError;
+        public virtual extern event _IBDSShakerEvents_OnShakerEventHandler OnShaker;
     }
 }

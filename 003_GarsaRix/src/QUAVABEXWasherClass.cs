@@ -83,5 +83,7 @@ namespace GarsaRix
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(21)]
         public virtual extern bool Wash([In] StepExeCmd cmd, [In, MarshalAs(UnmanagedType.BStr)] string xml, [Out, MarshalAs(UnmanagedType.BStr)] out string xmlFeedback);
+        public virtual extern event _IBDSWasherEvents_OnQUAVABEXErrorEventHandler OnQUAVABEXError;
+        public virtual extern event _IBDSWasherEvents_OnWasherEventHandler OnWasher;
     }
 }

@@ -205,9 +205,6 @@ namespace GarsaRix
  
         public void Dispose()
         {
-            // SuppressFinalize after the explicit call keeps the runtime from running the
-            // finalizer a second time.
-            Finalize();
             System.GC.SuppressFinalize(this);
         }
         #endregion

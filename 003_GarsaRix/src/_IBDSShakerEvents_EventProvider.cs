@@ -205,9 +205,6 @@ namespace GarsaRix
  
         public void Dispose()
         {
-            // SuppressFinalize after the explicit call stops the runtime from running the
-            // finalizer again.
-            Finalize();
             System.GC.SuppressFinalize(this);
         }
         #endregion
