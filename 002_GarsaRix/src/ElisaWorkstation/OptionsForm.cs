@@ -47,8 +47,8 @@ namespace ElisaWorkstation
 			if (!Directory.Exists(textBoxAssayPath.Text))
 			{
 				MessageBox.Show("Directory does not exist!");
-				// Clearing DialogResult stops the close that buttonOK's DialogResult.OK would
-				// trigger, so the form stays open for the operator to fix the path.
+				// DialogResult stays None, so the form stays open for the operator to fix the
+				// path; the dialog closes with OK only once all three folders exist.
 				this.DialogResult = DialogResult.None;
 				textBoxAssayPath.Focus();
 				return;
@@ -77,6 +77,7 @@ namespace ElisaWorkstation
 			mDataPath = textBoxDataPath.Text;
 
 			mShowTimeline = checkBoxTimeline.Checked ? "1" : "0";
+			this.DialogResult = DialogResult.OK;
 
 		}
 
