@@ -4,6 +4,9 @@
  * which Mono loads from the calling assembly's folder. It holds only the functions the code
  * calls, doing the real work on this system:
  *   WritePrivateProfileString / GetPrivateProfileString - INI files (GlobalClass.GlobalTools).
+ *   AttachConsole / FreeConsole - the result viewer's console while it parses its command line
+ *   (WelteNor's ConsoleIo). A process here already writes to the terminal it was started from,
+ *   so there is nothing to attach or free.
  */
 #include <ctype.h>
 #include <stdio.h>
@@ -181,4 +184,17 @@ int GetPrivateProfileString(const char *section, const char *key, const char *de
     memcpy(buf, value, len);
     buf[len] = '\0';
     return len;
+}
+
+/* Like Windows for a process that has its console already: FALSE, nothing is attached. */
+int AttachConsole(int process_id)
+{
+    (void)process_id;
+    return 0;
+}
+
+/* The terminal stays the process's own; there is nothing to free. */
+int FreeConsole(void)
+{
+    return 1;
 }
