@@ -180,9 +180,45 @@ namespace GarsaRix
 			m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(pCPC));
 		}
 
+		~_IBDSWasherEvents_EventProvider()
+		{
+			ReleaseConnectionPoint();
+		}
+
 		public void Dispose()
 		{
+			ReleaseConnectionPoint();
 			System.GC.SuppressFinalize(this);
+		}
+
+		private void ReleaseConnectionPoint()
+		{
+			try
+			{
+				System.Threading.Monitor.Enter(this);
+				// Unadvises every sink and releases the connection point; a later add runs Init
+				// again. The finalizer must not throw, so errors from the COM side are dropped.
+				if ((m_ConnectionPoint != null))
+				{
+					try
+					{
+						foreach (_IBDSWasherEvents_SinkHelper pCurSinkHelper in m_aEventSinkHelpers)
+						{
+							m_ConnectionPoint.Unadvise(pCurSinkHelper.m_dwCookie);
+						}
+						System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					}
+					catch (System.Exception)
+					{
+					}
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
 		}
 	}
 
@@ -340,9 +376,45 @@ namespace GarsaRix
 			m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(pCPC));
 		}
 
+		~_IBDSReaderEvents_EventProvider()
+		{
+			ReleaseConnectionPoint();
+		}
+
 		public void Dispose()
 		{
+			ReleaseConnectionPoint();
 			System.GC.SuppressFinalize(this);
+		}
+
+		private void ReleaseConnectionPoint()
+		{
+			try
+			{
+				System.Threading.Monitor.Enter(this);
+				// Unadvises every sink and releases the connection point; a later add runs Init
+				// again. The finalizer must not throw, so errors from the COM side are dropped.
+				if ((m_ConnectionPoint != null))
+				{
+					try
+					{
+						foreach (_IBDSReaderEvents_SinkHelper pCurSinkHelper in m_aEventSinkHelpers)
+						{
+							m_ConnectionPoint.Unadvise(pCurSinkHelper.m_dwCookie);
+						}
+						System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					}
+					catch (System.Exception)
+					{
+					}
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
 		}
 	}
 
@@ -500,9 +572,45 @@ namespace GarsaRix
 			m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(pCPC));
 		}
 
+		~_IBDSManualEvents_EventProvider()
+		{
+			ReleaseConnectionPoint();
+		}
+
 		public void Dispose()
 		{
+			ReleaseConnectionPoint();
 			System.GC.SuppressFinalize(this);
+		}
+
+		private void ReleaseConnectionPoint()
+		{
+			try
+			{
+				System.Threading.Monitor.Enter(this);
+				// Unadvises every sink and releases the connection point; a later add runs Init
+				// again. The finalizer must not throw, so errors from the COM side are dropped.
+				if ((m_ConnectionPoint != null))
+				{
+					try
+					{
+						foreach (_IBDSManualEvents_SinkHelper pCurSinkHelper in m_aEventSinkHelpers)
+						{
+							m_ConnectionPoint.Unadvise(pCurSinkHelper.m_dwCookie);
+						}
+						System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					}
+					catch (System.Exception)
+					{
+					}
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
 		}
 	}
 }

@@ -203,9 +203,43 @@ namespace GarsaRix
  
         #region IDisposable Members
  
+        ~_IBDSIncubatorEvents_EventProvider()
+        {
+            ReleaseConnectionPoint();
+        }
+
         public void Dispose()
         {
+            // SuppressFinalize after the explicit call stops the runtime from running the
+            // finalizer again.
+            ReleaseConnectionPoint();
             System.GC.SuppressFinalize(this);
+        }
+
+        /// <summary>
+        /// Unadvises every sink and releases the connection point; a later add runs Init again.
+        /// </summary>
+        private void ReleaseConnectionPoint()
+        {
+            // Thread safety.
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    // The finalizer must not throw, so errors from the COM side are dropped.
+                    try
+                    {
+                        foreach (_IBDSIncubatorEvents_SinkHelper l_EventSinkHelper in m_aEventSinkHelpers)
+                            m_ConnectionPoint.Unadvise(l_EventSinkHelper.m_dwCookie);
+                        Marshal.ReleaseComObject(m_ConnectionPoint);
+                    }
+                    catch (Exception)
+                    {
+                    }
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
         }
         #endregion
     }

@@ -125,6 +125,22 @@ namespace Tests.GarsaRixTests
             Assert.Equal(new[] { "2 started" }, logged);
         }
 
+        [Fact]
+        public void DisposeUnadvisesEverySink()
+        {
+            TestConnectionPoint point = new TestConnectionPoint();
+            _IBDSDispenserEvents_EventProvider dispenser = new _IBDSDispenserEvents_EventProvider(point);
+            dispenser.OnQUAVABEXError += delegate (ErrorCode err, string msg, out ElisaEventFeedback handled) { handled = 0; };
+            dispenser.OnDispenser += delegate (ElisaEventType evt, string xmlInfo, out string xmlFeedback, out ElisaEventFeedback feedback) { xmlFeedback = null; feedback = 0; };
+            int[] cookies = point.Sinks.Keys.ToArray();
+
+            // the test point is no COM object, so the release throws inside and is dropped
+            dispenser.Dispose();
+
+            Assert.Empty(point.Sinks);
+            Assert.Equal(cookies, point.Unadvised);
+        }
+
         [Theory]
         [InlineData(typeof(_IBDSDispenserEvents_Event))]
         [InlineData(typeof(_IBDSElisaSystemEvents_Event))]
