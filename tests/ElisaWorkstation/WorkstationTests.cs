@@ -17,16 +17,20 @@ namespace Tests.ElisaWorkstationTests
         {
             Assert.True(SingleProcess.IsOnlyProcess("NoSuchProgram" + Guid.NewGuid().ToString("N"), "ElisaWorkstation"));
 
-            // a program run by a host, like "mono Probe.exe", is known by the assembly it runs
-            Process other = Process.Start(new ProcessStartInfo("/bin/sh", "-c \"sleep 30; true\" Probe.exe") { UseShellExecute = false });
+            // a wrapper that names the assembly, like "xvfb-run mono Probe.exe", is not the program
+            Process wrapper = Process.Start(new ProcessStartInfo("/bin/sh", "-c \"sleep 30; true\" Probe.exe") { UseShellExecute = false });
+            // a program run by the host, like "mono ElisaWorkstation.exe", is known by the assembly it runs
+            Process other = Process.Start(new ProcessStartInfo("mono", "ElisaWorkstation.exe") { UseShellExecute = false, WorkingDirectory = Path.GetDirectoryName(typeof(MainForm).Assembly.Location) });
             try
             {
                 System.Threading.Thread.Sleep(300);
                 Assert.False(SingleProcess.IsOnlyProcess("sleep", "ElisaWorkstation"));
-                Assert.False(SingleProcess.IsOnlyProcess("Probe", "ElisaWorkstation"));
+                Assert.True(SingleProcess.IsOnlyProcess("Probe", "ElisaWorkstation"));
+                Assert.False(SingleProcess.IsOnlyProcess("ElisaWorkstation", "ElisaWorkstation"));
             }
             finally
             {
+                wrapper.Kill();
                 other.Kill();
             }
         }

@@ -29,15 +29,17 @@ namespace ProcessChecker
 
         /// <summary>
         /// A program started through a runtime host (mono processName.exe) has the host's process
-        /// name, so its command line, where the system shows one, names the assembly instead.
+        /// name, so its command line, where the system shows one, names the assembly instead: the
+        /// first argument that is no option. A wrapper such as "xvfb-run -a mono processName.exe"
+        /// names it later and is not the program.
         /// </summary>
         private static bool RunsAssembly(int processId, string processName)
         {
             try
             {
                 string cmdline = "/proc/" + processId + "/cmdline";
-                return File.Exists(cmdline) && File.ReadAllText(cmdline).Split('\0').Skip(1)
-                    .Any(arg => string.Equals(Path.GetFileName(arg), processName + ".exe", StringComparison.OrdinalIgnoreCase));
+                return File.Exists(cmdline) && string.Equals(Path.GetFileName(File.ReadAllText(cmdline).Split('\0').Skip(1)
+                    .FirstOrDefault(arg => !arg.StartsWith("-"))), processName + ".exe", StringComparison.OrdinalIgnoreCase);
             }
             catch (Exception)
             {
