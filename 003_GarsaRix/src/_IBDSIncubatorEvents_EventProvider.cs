@@ -210,8 +210,8 @@ namespace GarsaRix
 
         public void Dispose()
         {
-            // SuppressFinalize after the explicit call stops the runtime from running the
-            // finalizer again.
+            // SuppressFinalize after the explicit call keeps the runtime from running the
+            // finalizer a second time.
             ReleaseConnectionPoint();
             System.GC.SuppressFinalize(this);
         }

@@ -12,8 +12,8 @@ namespace ProcessChecker
     public static class SingleProcess
     {
         /// <summary>
-        /// False when another running process has the name processName. productName names the
-        /// program for the caller; the process name alone decides.
+        /// False when another running process has the name processName, or runs processName.exe
+        /// through a runtime host. productName names the program for the caller and decides nothing.
         /// </summary>
         public static bool IsOnlyProcess(string processName, string productName)
         {
