@@ -72,8 +72,8 @@ namespace Tests.WelteNorTests
             Assert.Equal(new object[] { 1, 1, 450L, 0.125, "raw", -99999L, -99999.9, "" }, a1.ItemArray.Skip(2).Take(8));
             Assert.Equal(new object[] { 1, 2, 450L, 1.5, "raw", 620L, 0.05, "ref" }, a2.ItemArray.Skip(2).Take(8));
             Assert.Equal(new object[] { 8, 12 }, h12.ItemArray.Skip(2).Take(2));
-            // three values: only the first counts
-            Assert.Equal(new object[] { 450L, 0.5, "a", -99999L, -99999.9, "" }, b3.ItemArray.Skip(4).Take(6));
+            // three values: the first two fill the two slots
+            Assert.Equal(new object[] { 450L, 0.5, "a", 620L, 0.2, "b" }, b3.ItemArray.Skip(4).Take(6));
 
             DataRow filler = data.WellOD.Select("Position = 'C5'").Single();
             Assert.Equal(new object[] { false, "C5", 3, 5, 450L, -99999.9, "dummy" }, filler.ItemArray.Take(7));
@@ -110,8 +110,25 @@ namespace Tests.WelteNorTests
         public void MissingOrMalformedFileFailsTheImport(string xml)
         {
             string file = xml == null ? Path.Combine(Path.GetTempPath(), "missing.ewdat") : WriteResultFile(xml);
-            SystemException error = Assert.Throws<SystemException>(() => new ImportData().LoadFromFile(file, "", ""));
+            ImportData importer = new ImportData();
+            int finished = 0;
+            importer.Finished += (s, e) => finished++;
+            SystemException error = Assert.Throws<SystemException>(() => importer.LoadFromFile(file, "", ""));
             Assert.Equal("Failure during import of data!", error.Message);
+            Assert.NotNull(error.InnerException);
+            Assert.Equal(1, finished);
+        }
+
+        [Fact]
+        public void MalformedMeasurementFailsTheImportAndEndsIt()
+        {
+            string file = WriteResultFile("<SelleroElisaWorkstationData><MetaData /><StepState><Step1 Type=\"Measure\" Name=\"m\" /></StepState>" +
+                "<StepData><Step1 Type=\"Measure\" Name=\"m\">" + Base64("<no measurement") + "</Step1></StepData></SelleroElisaWorkstationData>");
+            ImportData importer = new ImportData();
+            int finished = 0;
+            importer.Finished += (s, e) => finished++;
+            Assert.Throws<InvalidOperationException>(() => importer.LoadFromFile(file, "", ""));
+            Assert.Equal(1, finished);
         }
 
         [Fact]

@@ -96,16 +96,32 @@ namespace QUAVABEX.WelteNor
                 // Rethrowing with "throw ex" resets the stack trace to this line.
                 throw ex;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                throw new SystemException("Failure during import of data!");
+                if (Finished != null)
+                {
+                    Finished(this, EventArgs.Empty);
+                }
+                throw new SystemException("Failure during import of data!", ex);
             }
             
             //DataName setzen
 			m_file = file;
 
             //Import Structure DataSet
-            AssayDataSet ret = FillDataSet(Pool);
+            AssayDataSet ret;
+            try
+            {
+                ret = FillDataSet(Pool);
+            }
+            catch (Exception)
+            {
+                if (Finished != null)
+                {
+                    Finished(this, EventArgs.Empty);
+                }
+                throw;
+            }
 
 			//Import beflissen
 			if (Finished != null) 
@@ -253,10 +269,8 @@ namespace QUAVABEX.WelteNor
         {
             string wn;
             string column;
-            // The trimmed value is not used below; leading whitespace in the name therefore
-            // reaches the letter lookup.
             wn = wellName.TrimStart(' ', '\r', '\n', '\t');
-            column = wellName.Substring(0, 1).ToUpper();
+            column = wn.Substring(0, 1).ToUpper();
             return (int)("ABCDEFGH".IndexOf(column) + 1);
         }
 
@@ -270,11 +284,10 @@ namespace QUAVABEX.WelteNor
             string rownum;
             int rowNum;
             wn = wellName.TrimStart(' ', '\r','\n','\t');
-            rownum = wellName.Substring(1);
+            rownum = wn.Substring(1);
             if (rownum != String.Empty)
             {
-                // TrimEnd returns a new string, so this call leaves rownum unchanged.
-                rownum.TrimEnd(' ', '\r', '\n', '\t');
+                rownum = rownum.TrimEnd(' ', '\r', '\n', '\t');
                 rowNum = -1;
                 try
                 {
@@ -345,9 +358,9 @@ namespace QUAVABEX.WelteNor
                     int row = RowNumberFromWellName(well.position);
                     int col = ColNumberFromWellName(well.position);
 
-                    // Only exactly two values fill the second slot; with three or more the extras
-                    // are ignored, and with one the second keeps the invalid markers.
-                    if (measvals.Length == 2)
+                    // Two or more values fill the second slot, with the second value; with one the
+                    // second keeps the invalid markers.
+                    if (measvals.Length >= 2)
                     {
                         waveLengthFilter2 = measvals[1].filter.wavelength;
                         OdValue2 = measvals[1].od_value.Value;
