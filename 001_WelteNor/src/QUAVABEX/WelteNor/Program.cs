@@ -56,7 +56,7 @@ namespace QUAVABEX.WelteNor
                         // Tests only for a file, so a bundle directory given here counts as
                         // MissingFile.
                         if (System.IO.File.Exists(m_inputFile))
-                            return ParseCmdLineResult.Ok;
+                            n++;
                         else
                             return ParseCmdLineResult.MissingFile;
                     }
@@ -78,7 +78,7 @@ namespace QUAVABEX.WelteNor
                     {    // -r Option auswerten
                          // parse specific report name
                         m_cmdLineReportSel = Environment.GetCommandLineArgs()[n + 1];
-                        return ParseCmdLineResult.Ok;
+                        n++;
                     }
                     else
                     {    // keinen Wert bei -r Option uebergeben
@@ -93,13 +93,13 @@ namespace QUAVABEX.WelteNor
                     if (System.IO.File.Exists(str))
                     {
                         m_inputFile = str;
-                        return ParseCmdLineResult.Ok;
+                        continue;
                     }
                     else
                         return ParseCmdLineResult.MissingFile;
                 }
             }
-            // No arguments, or none matched, leave DataFile and ReportName null.
+            // All arguments are read; DataFile and ReportName stay null where no option set them.
             return ParseCmdLineResult.Ok;
         }
 
@@ -135,8 +135,11 @@ namespace QUAVABEX.WelteNor
 
         	//##############################
             // Kommandozeile parsen
-            if (parseCmdLine.Parse() == ParseCmdLine.ParseCmdLineResult.AppExit)
+            ParseCmdLine.ParseCmdLineResult result = parseCmdLine.Parse();
+            if (result != ParseCmdLine.ParseCmdLineResult.Ok)
             {
+                if (result != ParseCmdLine.ParseCmdLineResult.AppExit)
+                    Console.WriteLine("Invalid command line: " + result);
                 ConsoleIo.ReleaseConsoleHandles();
                 return;
             }
