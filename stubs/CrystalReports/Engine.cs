@@ -37,6 +37,13 @@ namespace CrystalDecisions.CrystalReports.Engine
                 Read(stream);
         }
 
+        /// <summary>Releases the loaded report, its text objects and data source.</summary>
+        public void Close()
+        {
+            m_definition.ReportObjects.Clear();
+            m_dataSource = null;
+        }
+
         public void SetDataSource(DataSet dataSet)
         {
             EnsureLoaded();

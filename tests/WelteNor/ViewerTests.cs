@@ -82,31 +82,48 @@ namespace Tests.WelteNorTests
             return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c)));
         }
 
+        /// <summary>Runs WelteNor.exe with no display, so it must end before it opens a window.</summary>
+        private static string[] RunWithoutWindow(string arguments)
+        {
+            ProcessStartInfo start = new ProcessStartInfo("mono", "WelteNor.exe " + arguments) { WorkingDirectory = OutDir, UseShellExecute = false, RedirectStandardOutput = true };
+            start.EnvironmentVariables.Remove("DISPLAY");
+            using (Process program = Process.Start(start))
+            {
+                string[] lines = program.StandardOutput.ReadToEnd().Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+                Assert.True(program.WaitForExit(30000));
+                Assert.Equal(0, program.ExitCode);
+                return lines;
+            }
+        }
+
         [Fact]
         public void ListOptionPrintsTheReportsAndExits()
         {
             File.WriteAllText(Path.Combine(OutDir, "Saved.rpt"), "<Report><TextObject Name=\"TextReportName\">Saved Report</TextObject></Report>");
             File.WriteAllText(Path.Combine(OutDir, "Unnamed.rpt"), "<Report><TextObject Name=\"Title\">x</TextObject></Report>");
+            File.WriteAllText(Path.Combine(OutDir, "Broken.rpt"), "not a report");
             try
             {
-                ProcessStartInfo start = new ProcessStartInfo("mono", "WelteNor.exe -l") { WorkingDirectory = OutDir, UseShellExecute = false, RedirectStandardOutput = true };
-                start.EnvironmentVariables.Remove("DISPLAY");
-                using (Process program = Process.Start(start))
-                {
-                    string[] lines = program.StandardOutput.ReadToEnd().Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
-                    Assert.True(program.WaitForExit(30000));
-                    Assert.Equal(0, program.ExitCode);
-                    Assert.Equal(new[] { "Num,ReportName,BuiltIn,File", "1,\"Default List\",1,\"\"", "2,\"Default Table\",1,\"\"" }, lines.Take(3));
-                    Assert.Equal(new[] { "\"Report Name not retrievable\",0,\"" + Path.Combine(OutDir, "Unnamed.rpt") + "\"", "\"Saved Report\",0,\"" + Path.Combine(OutDir, "Saved.rpt") + "\"" },
-                        lines.Skip(3).Select(l => l.Substring(2)).OrderBy(l => l));
-                    Assert.Equal(new[] { "3,", "4," }, lines.Skip(3).Select(l => l.Substring(0, 2)));
-                }
+                string[] lines = RunWithoutWindow("-l");
+                Assert.Equal(new[] { "Num,ReportName,BuiltIn,File", "1,\"Default List\",1,\"\"", "2,\"Default Table\",1,\"\"" }, lines.Take(3));
+                Assert.Equal(new[] { "\"Report Name not retrievable\",0,\"" + Path.Combine(OutDir, "Unnamed.rpt") + "\"", "\"Saved Report\",0,\"" + Path.Combine(OutDir, "Saved.rpt") + "\"" },
+                    lines.Skip(3).Select(l => l.Substring(2)).OrderBy(l => l));
+                Assert.Equal(new[] { "3,", "4," }, lines.Skip(3).Select(l => l.Substring(0, 2)));
             }
             finally
             {
                 File.Delete(Path.Combine(OutDir, "Saved.rpt"));
                 File.Delete(Path.Combine(OutDir, "Unnamed.rpt"));
+                File.Delete(Path.Combine(OutDir, "Broken.rpt"));
             }
+        }
+
+        [Fact]
+        public void EveryOptionIsReadAndAnErrorStopsTheStart()
+        {
+            Assert.Equal("Num,ReportName,BuiltIn,File", RunWithoutWindow("-r \"Default Table\" -v " + ImportDataTests.Plate + " -l")[0]);
+            Assert.Equal(new[] { "Invalid command line: MissingFile" }, RunWithoutWindow("-r \"Default Table\" -v missing.ewdat"));
+            Assert.Equal(new[] { "Invalid command line: MissingOperand" }, RunWithoutWindow("-v"));
         }
 
         [Fact]
@@ -167,6 +184,7 @@ namespace Tests.WelteNorTests
             using (WelteNorMainForm form = Open(null, null))
             {
                 Assert.False(ExportsOn(form));
+                Get<ToolStripMenuItem>(form, "pDFAttachmentToolStripMenuItem").PerformClick();
                 DataObject drop = new DataObject(DataFormats.FileDrop, new[] { "notes.txt", ImportDataTests.Plate });
                 Call(form, "ResultViewer_DragDrop", form, new DragEventArgs(drop, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.None));
                 Assert.EndsWith(" - " + ImportDataTests.Plate, form.Text);

@@ -101,13 +101,22 @@ namespace QUAVABEX.WelteNor
             String m_exepath = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
             DirectoryInfo dinfo = new DirectoryInfo(m_exepath);
             // Only .rpt files next to the executable are listed, in the order the file system
-            // returns them; a file that fails to load aborts the whole constructor.
+            // returns them; a file that fails to load is left out.
             FileInfo[] finfo = dinfo.GetFiles("*" + ReportTemplateExtension);
             foreach (FileInfo fi in finfo)
             {
                 ReportDocument rd = new ReportDocument();
-                rd.Load(fi.FullName);
+                try
+                {
+                    rd.Load(fi.FullName);
+                }
+                catch (Exception)
+                {
+                    rd.Close();
+                    continue;
+                }
                 m_reports.Add(new ReportItem(GetReportDisplayName(rd.ReportDefinition), fi.FullName));
+                rd.Close();
             }
         }
     }

@@ -235,17 +235,22 @@ namespace QUAVABEX.WelteNor
         private bool ImportReport(String file)
         {
             Cursor.Current = Cursors.WaitCursor;
+            ReportDocument report = new ReportDocument();
             try
             {
-                ReportDocument report = new ReportDocument();
                 report.Load(file);
+                ReportDocument replaced = crystalReportViewer.ReportSource as ReportDocument;
                 crystalReportViewer.ReportSource = report;
+                // a built-in template stays in use
+                if (replaced != null && !(replaced is ReportClass))
+                    replaced.Close();
                 SetTitles(file);
 
                 return true;
             }
             catch (Exception exc)
             {
+                report.Close();
                 MessageBox.Show("Import of report file " + file + " failed!\n" + exc.Message);
             }
             finally
@@ -293,7 +298,8 @@ namespace QUAVABEX.WelteNor
 
                 ReportDocument report;
                 // A built-in template is the same object on every call, so its data source is
-                // reassigned each time. File templates are loaded anew on each selection.
+                // reassigned each time. File templates are loaded anew on each selection, and the
+                // one shown before is closed.
                 if (rep.BuiltInReport != null)
                     report = rep.BuiltInReport;
                 else
@@ -303,8 +309,11 @@ namespace QUAVABEX.WelteNor
                 }
 
                 // Set dataset
+                ReportDocument replaced = this.crystalReportViewer.ReportSource as ReportDocument;
                 report.SetDataSource(m_assayDataSet);
                 this.crystalReportViewer.ReportSource = report;
+                if (replaced != null && replaced != report && !(replaced is ReportClass))
+                    replaced.Close();
             }
         }
 
@@ -344,7 +353,14 @@ namespace QUAVABEX.WelteNor
 
         void toolStripComboBoxReports_SelectedIndexChanged(object sender, EventArgs e)
         {
-            DisplayReport();
+            try
+            {
+                DisplayReport();
+            }
+            catch (Exception exc)
+            {
+                MessageBox.Show("Loading of report template " + toolStripComboBoxReports.Text + " failed!\n" + exc.Message);
+            }
         }
 
         private String ExportBuildDefaultFileName()
@@ -444,7 +460,8 @@ namespace QUAVABEX.WelteNor
             exportOptions.ExportDestinationOptions = mail;
 
             ReportDocument report = (ReportDocument)crystalReportViewer.ReportSource;
-            report.Export(exportOptions);
+            if (report != null)
+                report.Export(exportOptions);
         }
 
         private void toolStripButtonHelp_Click(object sender, EventArgs e)
