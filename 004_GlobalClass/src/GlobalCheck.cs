@@ -24,7 +24,7 @@ namespace GlobalClass
             }
             return bValid;
         }
-        public static bool IsValidPath(string path, bool bRetInvalChars = false)
+        public static bool IsValidPath(ref string path, bool bRetInvalChars = false)
         {
             char[] vInvalid = Path.GetInvalidPathChars();
             bool bValid = (path.IndexOfAny(vInvalid) < 0);

@@ -56,10 +56,10 @@ namespace GlobalClass
 
             char[] vChar = sClearText.ToCharArray();
 
-            byte[] vByte = new byte[vChar.Length];
+            byte[] vByte = new byte[vChar.Length * 2];
 
-            for (int i = 0; i < vByte.Length; i++)
-                vByte[i] = (byte)vChar[i];
+            for (int i = 0; i < vChar.Length; i++)
+                BitConverter.GetBytes(vChar[i]).CopyTo(vByte, i * 2);
 
             if (!Encrypt(ref vByte, vKey)) return new byte[0];
 
@@ -136,6 +136,7 @@ namespace GlobalClass
             vByte.CopyTo(vCrypt, 0);
 
             int nLen = vCrypt.Length;
+            if (nLen < 1) return vCrypt;
 
             for (int i = 0; i < nLen - 1; i++)
                 for (int j = i + 1; j < nLen; j++)

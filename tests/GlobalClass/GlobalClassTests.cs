@@ -60,8 +60,9 @@ namespace Tests.GlobalClassTests
                 .Where(c => c >= 32 && !char.IsWhiteSpace(c)).Select(c => c.ToString()));
             Assert.Equal(expected, name);
 
-            Assert.True(GlobalCheck.IsValidPath("/tmp/plate"));
-            Assert.False(GlobalCheck.IsValidPath("bad\0path", true));
+            string path = "/tmp/plate", bad = "bad\0path";
+            Assert.True(GlobalCheck.IsValidPath(ref path));
+            Assert.False(GlobalCheck.IsValidPath(ref bad, true));
         }
     }
 
@@ -174,13 +175,11 @@ namespace Tests.GlobalClassTests
         }
 
         [Fact]
-        public void EncryptTextPadsToBlocksAndWritesHex()
+        public void EncryptedTextDecryptsBack()
         {
             string hex = GlobalCrypt.EncryptText("Plate", null);
-            Assert.Equal(16, hex.Length);
-            byte[] back = GlobalConvert.HexaToByte(hex);
-            Assert.True(GlobalCrypt.Decrypt(ref back, null));
-            Assert.Equal("Plate___", Encoding.ASCII.GetString(back));
+            Assert.Equal(32, hex.Length);
+            Assert.Equal("Plate", GlobalCrypt.DecryptText(hex, null));
         }
 
         [Fact]
