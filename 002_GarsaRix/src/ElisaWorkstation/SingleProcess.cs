@@ -20,9 +20,16 @@ namespace ProcessChecker
             int ownId = Process.GetCurrentProcess().Id;
             foreach (Process process in Process.GetProcesses())
             {
-                if (process.Id != ownId &&
-                    (string.Equals(process.ProcessName, processName, StringComparison.OrdinalIgnoreCase) || RunsAssembly(process.Id, processName)))
-                    return false;
+                try
+                {
+                    if (process.Id != ownId &&
+                        (string.Equals(process.ProcessName, processName, StringComparison.OrdinalIgnoreCase) || RunsAssembly(process.Id, processName)))
+                        return false;
+                }
+                catch (InvalidOperationException)
+                {
+                    // the process ended after the list was taken
+                }
             }
             return true;
         }
