@@ -132,6 +132,16 @@ namespace Tests.WelteNorTests
         }
 
         [Fact]
+        public void WellWithoutValuesIsFilledAsInvalid()
+        {
+            string file = WriteResultFile("<SelleroElisaWorkstationData><MetaData /><StepState><Step1 Type=\"Measure\" Name=\"m\" /></StepState>" +
+                "<StepData><Step1 Type=\"Measure\" Name=\"m\">" + Base64("<q:bdsmeasurementdata xmlns:q=\"http:://www.selrelix-ds.com/2009/XSD/QUAVABEXElisaXSD\"><driverinfo /><bdsinstrumentconfig />" +
+                "<bdsplatedata><welltable><well position=\"A1\" /></welltable></bdsplatedata></q:bdsmeasurementdata>") + "</Step1></StepData></SelleroElisaWorkstationData>");
+            AssayDataSet data = new ImportData().LoadFromFile(file, "", "");
+            Assert.Equal(96, data.WellOD.Select("Valid = false").Length);
+        }
+
+        [Fact]
         public void StepEntryOfAnotherTypeLeavesThatStepsParametersUnset()
         {
             string file = WriteResultFile("<SelleroElisaWorkstationData><MetaData /><StepState>" +

@@ -342,7 +342,7 @@ namespace QUAVABEX.WelteNor
                 measurement_value[] measvals = well.measvalue;
                 // A well with no measured values gets no row here, and its position is filled as
                 // invalid later.
-                if (measvals.Length > 0)
+                if (measvals != null && measvals.Length > 0)
                 {
                     // Both wavelengths are kept in outer variables, so the filler rows below take
                     // the filters of the last measured well, or 0 when there was none.
