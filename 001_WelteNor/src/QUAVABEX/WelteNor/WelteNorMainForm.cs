@@ -239,11 +239,7 @@ namespace QUAVABEX.WelteNor
             try
             {
                 report.Load(file);
-                ReportDocument replaced = crystalReportViewer.ReportSource as ReportDocument;
-                crystalReportViewer.ReportSource = report;
-                // a built-in template stays in use
-                if (replaced != null && !(replaced is ReportClass))
-                    replaced.Close();
+                ShowReport(report);
                 SetTitles(file);
 
                 return true;
@@ -309,12 +305,21 @@ namespace QUAVABEX.WelteNor
                 }
 
                 // Set dataset
-                ReportDocument replaced = this.crystalReportViewer.ReportSource as ReportDocument;
                 report.SetDataSource(m_assayDataSet);
-                this.crystalReportViewer.ReportSource = report;
-                if (replaced != null && replaced != report && !(replaced is ReportClass))
-                    replaced.Close();
+                ShowReport(report);
             }
+        }
+
+        /// <summary>
+        /// Shows report and closes the report it replaces, unless that is a built-in template,
+        /// which stays in use.
+        /// </summary>
+        private void ShowReport(ReportDocument report)
+        {
+            ReportDocument replaced = this.crystalReportViewer.ReportSource as ReportDocument;
+            this.crystalReportViewer.ReportSource = report;
+            if (replaced != null && !(replaced is ReportClass))
+                replaced.Close();
         }
 
         private delegate void ImporterStart(String s);
