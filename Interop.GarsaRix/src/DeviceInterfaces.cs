@@ -194,4 +194,163 @@ namespace GarsaRix
         [DispId(0x16), MethodImpl(MethodImplOptions.InternalCall)]
         bool SetTemperature([In] StepExeCmd cmd, [In, MarshalAs(UnmanagedType.BStr)] string xmlSetup, [MarshalAs(UnmanagedType.BStr)] out string xmlFeedback);
     }
+
+    /// <summary>
+    /// Dual dispatch interface, so each member is reachable by vtable slot and by DispId. The
+    /// members here must keep the declaration order and DispIds of the COM type library; reordering
+    /// them shifts vtable slots and calls land on the wrong method.
+    /// </summary>
+    [ComImport, Guid("6E7FA5D3-9CCF-462A-B86E-6603171B01AA"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible)]
+    public interface IBDSManual : IBDSCommon
+    {
+        [DispId(1)]
+        bool GetVersion([In] VersionReqType request, [MarshalAs(UnmanagedType.BStr)] out string info);
+        [DispId(2)]
+        bool GetCapabilities([In] DeviceCapReq req, [MarshalAs(UnmanagedType.BStr)] out string info);
+        [DispId(3)]
+        bool ManageConnection([In] ConnectionCmd cmd, [MarshalAs(UnmanagedType.BStr), In] string parameter, [MarshalAs(UnmanagedType.BStr)] out string info);
+        /// <summary>
+        /// DispId 4 is not used by any of these modules, and the numbering continues at 5; adding a
+        /// member must not reuse a taken id.
+        /// </summary>
+        [DispId(5)]
+        int GetLastError([In] ErrorReq errRequest, [MarshalAs(UnmanagedType.BStr)] out string errMsg);
+        /// <summary>
+        /// Passed by reference: the module may overwrite the well with the position it actually
+        /// reached.
+        /// </summary>
+        [DispId(6)]
+        bool MoveToPosition([In, Out] ref Well pos);
+        [DispId(7)]
+        bool SetPlateType(PlateFormat format, PlateOrientation orientation, [MarshalAs(UnmanagedType.BStr), In] string xmlSpec);
+        [DispId(8)]
+        bool GetPlateType([MarshalAs(UnmanagedType.BStr)] out string xmlSpec);
+        /// <summary>
+        /// The reserved argument still travels as a VARIANT, so a null here reaches the server as
+        /// an empty variant.
+        /// </summary>
+        [DispId(9)]
+        bool GuiConfig([MarshalAs(UnmanagedType.Struct), In] object reserved, [In] GuiMode mode, [MarshalAs(UnmanagedType.BStr), In] string setXml, [MarshalAs(UnmanagedType.BStr)] out string getXml);
+        [DispId(10)]
+        bool DoStep([In] StepExeCmd cmd, [MarshalAs(UnmanagedType.BStr), In] string xml, [MarshalAs(UnmanagedType.BStr)] out string xmlFeedback);
+        [DispId(11)]
+        bool GetParameter([In] GetSetCmd cmd, [MarshalAs(UnmanagedType.BStr), In] string query, [MarshalAs(UnmanagedType.BStr), In] string xml, [MarshalAs(UnmanagedType.Struct)] out object value);
+        [DispId(12)]
+        bool SetParameter([In] GetSetCmd cmd, [MarshalAs(UnmanagedType.BStr), In] string query, [MarshalAs(UnmanagedType.BStr), In] string xml, [MarshalAs(UnmanagedType.Struct), In] object value, [MarshalAs(UnmanagedType.BStr)] out string xmlMod);
+        /// <summary>
+        /// DispId 20 returns a status struct by value, and its layout must match the native
+        /// definition field for field.
+        /// </summary>
+        [DispId(20)]
+        ManualStatus GetManualStatus();
+        /// <summary>
+        /// DispId 0x15 (21) is the module-specific step command. The same id maps to ManualStep
+        /// here and to Measure, Wash and Shake on the other modules, so a caller dispatching by id
+        /// must know which interface it holds.
+        /// </summary>
+        [DispId(0x15)]
+        bool ManualStep([In] StepExeCmd cmd, [MarshalAs(UnmanagedType.BStr), In] string xml, [MarshalAs(UnmanagedType.BStr)] out string xmlFeedback);
+    }
+
+    /// <summary>
+    /// Shares DispIds 1 to 20 with the other modules; only 0x15 and 0x16 differ.
+    /// </summary>
+    [ComImport, Guid("FAA09545-1490-48C4-8A1B-3A7546111E19"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible)]
+    public interface IBDSReader : IBDSCommon
+    {
+        [DispId(1)]
+        bool GetVersion([In] VersionReqType request, [MarshalAs(UnmanagedType.BStr)] out string info);
+        [DispId(2)]
+        bool GetCapabilities([In] DeviceCapReq req, [MarshalAs(UnmanagedType.BStr)] out string info);
+        [DispId(3)]
+        bool ManageConnection([In] ConnectionCmd cmd, [MarshalAs(UnmanagedType.BStr), In] string parameter, [MarshalAs(UnmanagedType.BStr)] out string info);
+        [DispId(5)]
+        int GetLastError([In] ErrorReq errRequest, [MarshalAs(UnmanagedType.BStr)] out string errMsg);
+        [DispId(6)]
+        bool MoveToPosition([In, Out] ref Well pos);
+        [DispId(7)]
+        bool SetPlateType(PlateFormat format, PlateOrientation orientation, [MarshalAs(UnmanagedType.BStr), In] string xmlSpec);
+        [DispId(8)]
+        bool GetPlateType([MarshalAs(UnmanagedType.BStr)] out string xmlSpec);
+        [DispId(9)]
+        bool GuiConfig([MarshalAs(UnmanagedType.Struct), In] object reserved, [In] GuiMode mode, [MarshalAs(UnmanagedType.BStr), In] string setXml, [MarshalAs(UnmanagedType.BStr)] out string getXml);
+        [DispId(10)]
+        bool DoStep([In] StepExeCmd cmd, [MarshalAs(UnmanagedType.BStr), In] string xml, [MarshalAs(UnmanagedType.BStr)] out string xmlFeedback);
+        [DispId(11)]
+        bool GetParameter([In] GetSetCmd cmd, [MarshalAs(UnmanagedType.BStr), In] string query, [MarshalAs(UnmanagedType.BStr), In] string xml, [MarshalAs(UnmanagedType.Struct)] out object value);
+        [DispId(12)]
+        bool SetParameter([In] GetSetCmd cmd, [MarshalAs(UnmanagedType.BStr), In] string query, [MarshalAs(UnmanagedType.BStr), In] string xml, [MarshalAs(UnmanagedType.Struct), In] object value, [MarshalAs(UnmanagedType.BStr)] out string xmlMod);
+        [DispId(20)]
+        ReaderStatus GetReaderStatus();
+        [DispId(0x15)]
+        bool Measure([In] StepExeCmd cmd, [MarshalAs(UnmanagedType.BStr), In] string xml, [MarshalAs(UnmanagedType.BStr)] out string xmlFeedback);
+        /// <summary>
+        /// DispId 0x16 (22) exists only on the reader, so it has no counterpart on the washer,
+        /// shaker or manual interfaces.
+        /// </summary>
+        [DispId(0x16)]
+        bool RequestDataXml([In] DataRequest type, [MarshalAs(UnmanagedType.BStr)] out string xmlData);
+    }
+
+    [ComImport, Guid("48A03F2E-0FDD-42F6-808D-3A53B3690A97"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible)]
+    public interface IBDSWasher : IBDSCommon
+    {
+        [DispId(1)]
+        bool GetVersion([In] VersionReqType request, [MarshalAs(UnmanagedType.BStr)] out string info);
+        [DispId(2)]
+        bool GetCapabilities([In] DeviceCapReq req, [MarshalAs(UnmanagedType.BStr)] out string info);
+        [DispId(3)]
+        bool ManageConnection([In] ConnectionCmd cmd, [MarshalAs(UnmanagedType.BStr), In] string parameter, [MarshalAs(UnmanagedType.BStr)] out string info);
+        [DispId(5)]
+        int GetLastError([In] ErrorReq errRequest, [MarshalAs(UnmanagedType.BStr)] out string errMsg);
+        [DispId(6)]
+        bool MoveToPosition([In, Out] ref Well pos);
+        [DispId(7)]
+        bool SetPlateType(PlateFormat format, PlateOrientation orientation, [MarshalAs(UnmanagedType.BStr), In] string xmlSpec);
+        [DispId(8)]
+        bool GetPlateType([MarshalAs(UnmanagedType.BStr)] out string xmlSpec);
+        [DispId(9)]
+        bool GuiConfig([MarshalAs(UnmanagedType.Struct), In] object reserved, [In] GuiMode mode, [MarshalAs(UnmanagedType.BStr), In] string setXml, [MarshalAs(UnmanagedType.BStr)] out string getXml);
+        [DispId(10)]
+        bool DoStep([In] StepExeCmd cmd, [MarshalAs(UnmanagedType.BStr), In] string xml, [MarshalAs(UnmanagedType.BStr)] out string xmlFeedback);
+        [DispId(11)]
+        bool GetParameter([In] GetSetCmd cmd, [MarshalAs(UnmanagedType.BStr), In] string query, [MarshalAs(UnmanagedType.BStr), In] string xml, [MarshalAs(UnmanagedType.Struct)] out object value);
+        [DispId(12)]
+        bool SetParameter([In] GetSetCmd cmd, [MarshalAs(UnmanagedType.BStr), In] string query, [MarshalAs(UnmanagedType.BStr), In] string xml, [MarshalAs(UnmanagedType.Struct), In] object value, [MarshalAs(UnmanagedType.BStr)] out string xmlMod);
+        [DispId(20)]
+        WasherStatus GetWasherStatus();
+        [DispId(0x15)]
+        bool Wash([In] StepExeCmd cmd, [MarshalAs(UnmanagedType.BStr), In] string xml, [MarshalAs(UnmanagedType.BStr)] out string xmlFeedback);
+    }
+
+    [ComImport, Guid("482ECD1D-3341-426B-AB0B-2912B8A489C5"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible)]
+    public interface IBDSShaker : IBDSCommon
+    {
+        [DispId(1)]
+        bool GetVersion([In] VersionReqType request, [MarshalAs(UnmanagedType.BStr)] out string info);
+        [DispId(2)]
+        bool GetCapabilities([In] DeviceCapReq req, [MarshalAs(UnmanagedType.BStr)] out string info);
+        [DispId(3)]
+        bool ManageConnection([In] ConnectionCmd cmd, [MarshalAs(UnmanagedType.BStr), In] string parameter, [MarshalAs(UnmanagedType.BStr)] out string info);
+        [DispId(5)]
+        int GetLastError([In] ErrorReq errRequest, [MarshalAs(UnmanagedType.BStr)] out string errMsg);
+        [DispId(6)]
+        bool MoveToPosition([In, Out] ref Well pos);
+        [DispId(7)]
+        bool SetPlateType(PlateFormat format, PlateOrientation orientation, [MarshalAs(UnmanagedType.BStr), In] string xmlSpec);
+        [DispId(8)]
+        bool GetPlateType([MarshalAs(UnmanagedType.BStr)] out string xmlSpec);
+        [DispId(9)]
+        bool GuiConfig([MarshalAs(UnmanagedType.Struct), In] object reserved, [In] GuiMode mode, [MarshalAs(UnmanagedType.BStr), In] string setXml, [MarshalAs(UnmanagedType.BStr)] out string getXml);
+        [DispId(10)]
+        bool DoStep([In] StepExeCmd cmd, [MarshalAs(UnmanagedType.BStr), In] string xml, [MarshalAs(UnmanagedType.BStr)] out string xmlFeedback);
+        [DispId(11)]
+        bool GetParameter([In] GetSetCmd cmd, [MarshalAs(UnmanagedType.BStr), In] string query, [MarshalAs(UnmanagedType.BStr), In] string xml, [MarshalAs(UnmanagedType.Struct)] out object value);
+        [DispId(12)]
+        bool SetParameter([In] GetSetCmd cmd, [MarshalAs(UnmanagedType.BStr), In] string query, [MarshalAs(UnmanagedType.BStr), In] string xml, [MarshalAs(UnmanagedType.Struct), In] object value, [MarshalAs(UnmanagedType.BStr)] out string xmlMod);
+        [DispId(20)]
+        ShakerStatus GetShakerStatus();
+        [DispId(0x15)]
+        bool Shake([In] StepExeCmd cmd, [MarshalAs(UnmanagedType.BStr), In] string xml, [MarshalAs(UnmanagedType.BStr)] out string xmlFeedback);
+    }
 }

@@ -214,4 +214,81 @@ namespace GarsaRix
             m_OnWasherDelegate = null;
         }
     }
+
+    [TypeLibType(TypeLibTypeFlags.FHidden), ClassInterface(ClassInterfaceType.None)]
+    public sealed class _IBDSReaderEvents_SinkHelper : _IBDSReaderEvents
+    {
+        /// <summary>
+        /// Sink helpers forward COM connection-point callbacks to these delegate fields; a null
+        /// field means nobody subscribed and the callback returns without touching its ref
+        /// arguments.
+        /// </summary>
+        public _IBDSReaderEvents_OnQUAVABEXErrorEventHandler m_OnQUAVABEXErrorDelegate;
+        public _IBDSReaderEvents_OnReaderEventHandler m_OnReaderDelegate;
+        /// <summary>
+        /// Connection-point cookie from Advise; it is kept so the same sink can later be passed to
+        /// Unadvise, and 0 means not yet connected.
+        /// </summary>
+        public int m_dwCookie;
+
+        internal _IBDSReaderEvents_SinkHelper()
+        {
+            this.m_dwCookie = 0;
+            this.m_OnQUAVABEXErrorDelegate = null;
+            this.m_OnReaderDelegate = null;
+        }
+
+        public void OnQUAVABEXError(ErrorCode code, string message, ref ElisaEventFeedback feedback)
+        {
+            // With no handler, the feedback ref value goes back to the COM caller unchanged.
+            if (this.m_OnQUAVABEXErrorDelegate != null)
+            {
+                // The handler takes feedback as out, so it must assign it; whatever it sets is
+                // returned to the COM caller through the ref parameter.
+                this.m_OnQUAVABEXErrorDelegate(code, message, out feedback);
+            }
+        }
+
+        public void OnReader(ElisaEventType eventType, string info, ref string response, ref ElisaEventFeedback feedback)
+        {
+            if (this.m_OnReaderDelegate != null)
+            {
+                // The handler must assign both response and feedback; both flow back to the device
+                // through the ref parameters.
+                this.m_OnReaderDelegate(eventType, info, out response, out feedback);
+            }
+        }
+    }
+
+    [TypeLibType(TypeLibTypeFlags.FHidden), ClassInterface(ClassInterfaceType.None)]
+    public sealed class _IBDSManualEvents_SinkHelper : _IBDSManualEvents
+    {
+        public _IBDSManualEvents_OnQUAVABEXErrorEventHandler m_OnQUAVABEXErrorDelegate;
+        public _IBDSManualEvents_OnManualEventHandler m_OnManualDelegate;
+        public int m_dwCookie;
+
+        internal _IBDSManualEvents_SinkHelper()
+        {
+            this.m_dwCookie = 0;
+            this.m_OnQUAVABEXErrorDelegate = null;
+            this.m_OnManualDelegate = null;
+        }
+
+        public void OnQUAVABEXError(ErrorCode code, string message, ref ElisaEventFeedback feedback)
+        {
+            if (this.m_OnQUAVABEXErrorDelegate != null)
+            {
+                this.m_OnQUAVABEXErrorDelegate(code, message, out feedback);
+            }
+        }
+
+        public void OnManual(ElisaEventType eventType, string info, ref string response, ref ElisaEventFeedback feedback)
+        {
+            // With no manual-station handler, response and feedback go back unchanged.
+            if (this.m_OnManualDelegate != null)
+            {
+                this.m_OnManualDelegate(eventType, info, out response, out feedback);
+            }
+        }
+    }
 }
