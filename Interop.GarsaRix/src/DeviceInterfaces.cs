@@ -10,7 +10,7 @@ namespace GarsaRix
     /// </summary>
     [Guid("8DAE5813-4D67-44F8-B5B3-FF083650FF27")]
     [ComImport()]
-    [TypeLibType(0x1050)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FHidden)]
     public interface IBDSCommon
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1)]
@@ -54,7 +54,7 @@ namespace GarsaRix
     /// up its base's vtable slots; reordering or dropping these shifts every later slot and calls
     /// the wrong native method.
     /// </summary>
-    [TypeLibType(0x10c0), Guid("F916087F-70DC-4A7F-B236-5E52873978E6"), ComImport()]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible), Guid("F916087F-70DC-4A7F-B236-5E52873978E6"), ComImport()]
     public interface IBDSDispenser : GarsaRix.IBDSCommon
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1)]
@@ -98,7 +98,7 @@ namespace GarsaRix
     /// because COM interop lays out the vtable from this declaration order; the base members must
     /// stay first and in the same order.
     /// </summary>
-    [ComImport(), Guid("F3DD9E35-B01E-47AD-B037-2B2307D1EA30"), TypeLibType(0x10c0)]
+    [ComImport(), Guid("F3DD9E35-B01E-47AD-B037-2B2307D1EA30"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible)]
     public interface IBDSElisaSystem : IBDSCommon
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1)]
@@ -162,7 +162,7 @@ namespace GarsaRix
     /// Same layout rule as the other derived interfaces: the twelve common members come first, in
     /// the base's order, and only then the incubator-specific ones.
     /// </summary>
-    [TypeLibType(0x10c0), Guid("66D55C84-E9E6-4A31-A906-11164114ABA0"), ComImport()]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible), Guid("66D55C84-E9E6-4A31-A906-11164114ABA0"), ComImport()]
     public interface IBDSIncubator : IBDSCommon
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1)]

@@ -8,7 +8,7 @@ namespace GarsaRix
 	// 
 
 	[ComImport]
-	[System.Runtime.InteropServices.TypeLibType((short)4096)]
+	[System.Runtime.InteropServices.TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	[Guid("3AC5E525-5C43-415F-AFFA-67B671C985EC")]
 	[System.Runtime.InteropServices.InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	public interface _IBDSDispenserEvents
@@ -32,7 +32,7 @@ namespace GarsaRix
 			ref ElisaEventFeedback feedback);
 	}
 	[ComImport]
-	[System.Runtime.InteropServices.TypeLibType((short)4096)]
+	[System.Runtime.InteropServices.TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	[Guid("DD8F3F6F-A4EC-4D50-82A1-359BCCBD92ED")]
 	[System.Runtime.InteropServices.InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	public interface _IBDSElisaSystemEvents
@@ -64,7 +64,7 @@ namespace GarsaRix
 			string loggingMsg);
 	}
 	[ComImport]
-	[System.Runtime.InteropServices.TypeLibType((short)4096)]
+	[System.Runtime.InteropServices.TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	[Guid("545E05BD-B7EC-4276-BA72-C83300D87A3B")]
 	[System.Runtime.InteropServices.InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	public interface _IBDSIncubatorEvents
@@ -88,7 +88,7 @@ namespace GarsaRix
 			ref ElisaEventFeedback feedback);
 	}
 	[ComImport]
-	[System.Runtime.InteropServices.TypeLibType((short)4096)]
+	[System.Runtime.InteropServices.TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	[Guid("B51FDDAE-334E-4878-9024-13441CA8954C")]
 	[System.Runtime.InteropServices.InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	public interface _IBDSManualEvents
@@ -112,7 +112,7 @@ namespace GarsaRix
 			ref ElisaEventFeedback feedback);
 	}
 	[ComImport]
-	[System.Runtime.InteropServices.TypeLibType((short)4096)]
+	[System.Runtime.InteropServices.TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	[Guid("6158117A-9F00-4AA3-8511-9D50921AB6ED")]
 	[System.Runtime.InteropServices.InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	public interface _IBDSReaderEvents
@@ -136,7 +136,7 @@ namespace GarsaRix
 			ref ElisaEventFeedback feedback);
 	}
 	[ComImport]
-	[System.Runtime.InteropServices.TypeLibType((short)4096)]
+	[System.Runtime.InteropServices.TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	[Guid("9B6EF4BD-648D-4F33-AB66-68ED9651F4EE")]
 	[System.Runtime.InteropServices.InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	public interface _IBDSShakerEvents
@@ -160,7 +160,7 @@ namespace GarsaRix
 			ref ElisaEventFeedback feedback);
 	}
 	[ComImport]
-	[System.Runtime.InteropServices.TypeLibType((short)4096)]
+	[System.Runtime.InteropServices.TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	[Guid("8F224F0B-7787-49C0-92CD-67DB93F56474")]
 	[System.Runtime.InteropServices.InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	public interface _IBDSWasherEvents
