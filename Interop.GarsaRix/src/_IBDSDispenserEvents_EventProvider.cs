@@ -24,16 +24,11 @@ namespace GarsaRix
         /// </summary>
         private void Init()
         {
-            // Local variables.
-            IConnectionPoint l_ConnectionPoint;
-
             // Find the connection point.
-            l_ConnectionPoint = null;
             // Interface ID of the component's outgoing event interface, passed through Guid's
             // byte-array constructor, so these bytes must keep their order.
             Guid g = new Guid(new Byte[] { 37, 229, 197, 58, 67, 92, 95, 65, 175, 250, 103, 182, 113, 201, 133, 236 });
-            m_ConnectionPointContainer.FindConnectionPoint(ref g, out l_ConnectionPoint);
-            m_ConnectionPoint = (IConnectionPoint)l_ConnectionPoint;
+            m_ConnectionPointContainer.FindConnectionPoint(ref g, out m_ConnectionPoint);
 
             // Create the list of sinks.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -93,7 +88,7 @@ namespace GarsaRix
                             // needs two removes; an unknown handler is ignored.
                             _IBDSDispenserEvents_SinkHelper l_EventSinkHelper = (_IBDSDispenserEvents_SinkHelper)m_aEventSinkHelpers[l_Cpt];
                             // Find the sink helper identified by this event handler.
-                            if (l_EventSinkHelper.m_OnQUAVABEXErrorDelegate != null && l_EventSinkHelper.m_OnQUAVABEXErrorDelegate.Equals(value) == true)
+                            if (l_EventSinkHelper.m_OnQUAVABEXErrorDelegate != null && l_EventSinkHelper.m_OnQUAVABEXErrorDelegate.Equals(value))
                             {
                                 // When found, remove it from the list.
                                 m_aEventSinkHelpers.RemoveAt(l_Cpt);
@@ -166,7 +161,7 @@ namespace GarsaRix
                         {
                             _IBDSDispenserEvents_SinkHelper l_EventSinkHelper = (_IBDSDispenserEvents_SinkHelper)m_aEventSinkHelpers[l_Cpt];
                             // Find the sink helper identified by this event handler.
-                            if (l_EventSinkHelper.m_OnDispenserDelegate != null && l_EventSinkHelper.m_OnDispenserDelegate.Equals(value) == true)
+                            if (l_EventSinkHelper.m_OnDispenserDelegate != null && l_EventSinkHelper.m_OnDispenserDelegate.Equals(value))
                             {
                                 // When found, remove it from the list.
                                 m_aEventSinkHelpers.RemoveAt(l_Cpt);

@@ -24,18 +24,13 @@ namespace GarsaRix
         /// </summary>
         private void Init()
         {
-            // Local variables.
-            IConnectionPoint l_ConnectionPoint;
-
             // Find the connection point.
-            l_ConnectionPoint = null;
             // Interface ID of the component's outgoing event interface, read by Guid's byte-array
             // constructor, so the order of these bytes must stay as is.
             Guid g = new Guid(new Byte[] { 111, 63, 143, 221, 236, 164, 80, 77, 130, 161, 53, 155, 204, 189, 146, 237 });
             // Runs lazily on the first add and again after the last remove has released the
             // connection point.
-            m_ConnectionPointContainer.FindConnectionPoint(ref g, out l_ConnectionPoint);
-            m_ConnectionPoint = (IConnectionPoint)l_ConnectionPoint;
+            m_ConnectionPointContainer.FindConnectionPoint(ref g, out m_ConnectionPoint);
 
             // Create the list of sinks.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -95,7 +90,7 @@ namespace GarsaRix
                             // needs two removes; an unknown handler is ignored.
                             _IBDSElisaSystemEvents_SinkHelper l_EventSinkHelper = (_IBDSElisaSystemEvents_SinkHelper)m_aEventSinkHelpers[l_Cpt];
                             // Find the sink helper identified by this event handler.
-                            if (l_EventSinkHelper.m_OnQUAVABEXErrorDelegate != null && l_EventSinkHelper.m_OnQUAVABEXErrorDelegate.Equals(value) == true)
+                            if (l_EventSinkHelper.m_OnQUAVABEXErrorDelegate != null && l_EventSinkHelper.m_OnQUAVABEXErrorDelegate.Equals(value))
                             {
                                 // When found, remove it from the list.
                                 m_aEventSinkHelpers.RemoveAt(l_Cpt);
@@ -169,7 +164,7 @@ namespace GarsaRix
                         {
                             _IBDSElisaSystemEvents_SinkHelper l_EventSinkHelper = (_IBDSElisaSystemEvents_SinkHelper)m_aEventSinkHelpers[l_Cpt];
                             // Find the sink helper identified by this event handler.
-                            if (l_EventSinkHelper.m_OnElisaSystemDelegate != null && l_EventSinkHelper.m_OnElisaSystemDelegate.Equals(value) == true)
+                            if (l_EventSinkHelper.m_OnElisaSystemDelegate != null && l_EventSinkHelper.m_OnElisaSystemDelegate.Equals(value))
                             {
                                 // When found, remove it from the list.
                                 m_aEventSinkHelpers.RemoveAt(l_Cpt);
@@ -237,7 +232,7 @@ namespace GarsaRix
                         {
                             _IBDSElisaSystemEvents_SinkHelper l_EventSinkHelper = (_IBDSElisaSystemEvents_SinkHelper)m_aEventSinkHelpers[l_Cpt];
                             // Find the sink helper identified by this event handler.
-                            if (l_EventSinkHelper.m_OnElisaSystemLoggingDelegate != null && l_EventSinkHelper.m_OnElisaSystemLoggingDelegate.Equals(value) == true)
+                            if (l_EventSinkHelper.m_OnElisaSystemLoggingDelegate != null && l_EventSinkHelper.m_OnElisaSystemLoggingDelegate.Equals(value))
                             {
                                 // When found, remove it from the list.
                                 m_aEventSinkHelpers.RemoveAt(l_Cpt);

@@ -24,16 +24,11 @@ namespace GarsaRix
         /// </summary>
         private void Init()
         {
-            // Local variables.
-            IConnectionPoint l_ConnectionPoint;
-
             // Find the connection point.
-            l_ConnectionPoint = null;
             // Interface ID of the component's outgoing event interface; Guid's byte-array
             // constructor fixes how these bytes are read, so their order must not change.
             Guid g = new Guid(new Byte[] { 189, 5, 94, 84, 236, 183, 118, 66, 186, 114, 200, 51, 0, 216, 122, 59 });
-            m_ConnectionPointContainer.FindConnectionPoint(ref g, out l_ConnectionPoint);
-            m_ConnectionPoint = (IConnectionPoint)l_ConnectionPoint;
+            m_ConnectionPointContainer.FindConnectionPoint(ref g, out m_ConnectionPoint);
 
             // Create the list of sinks.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -93,7 +88,7 @@ namespace GarsaRix
                             // twice needs two removes; a handler never added changes nothing.
                             _IBDSIncubatorEvents_SinkHelper l_EventSinkHelper = (_IBDSIncubatorEvents_SinkHelper)m_aEventSinkHelpers[l_Cpt];
                             // Find the sink helper identified by this event handler.
-                            if (l_EventSinkHelper.m_OnQUAVABEXErrorDelegate != null && l_EventSinkHelper.m_OnQUAVABEXErrorDelegate.Equals(value) == true)
+                            if (l_EventSinkHelper.m_OnQUAVABEXErrorDelegate != null && l_EventSinkHelper.m_OnQUAVABEXErrorDelegate.Equals(value))
                             {
                                 // When found, remove it from the list.
                                 m_aEventSinkHelpers.RemoveAt(l_Cpt);
@@ -166,7 +161,7 @@ namespace GarsaRix
                         {
                             _IBDSIncubatorEvents_SinkHelper l_EventSinkHelper = (_IBDSIncubatorEvents_SinkHelper)m_aEventSinkHelpers[l_Cpt];
                             // Find the sink helper identified by this event handler.
-                            if (l_EventSinkHelper.m_OnIncubatorDelegate != null && l_EventSinkHelper.m_OnIncubatorDelegate.Equals(value) == true)
+                            if (l_EventSinkHelper.m_OnIncubatorDelegate != null && l_EventSinkHelper.m_OnIncubatorDelegate.Equals(value))
                             {
                                 // When found, remove it from the list.
                                 m_aEventSinkHelpers.RemoveAt(l_Cpt);

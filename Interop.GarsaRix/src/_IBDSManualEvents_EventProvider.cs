@@ -13,10 +13,8 @@ namespace GarsaRix
 		private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
 		private void Init()
 		{
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
 			Guid tmp = new Guid(new byte[] { 0xAE, 0xDD, 0x1F, 0xB5, 0x4E, 0x33, 0x78, 0x48, 0x90, 0x24, 0x13, 0x44, 0x1C, 0xA8, 0x95, 0x4C });
-			m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pCP);
-			m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+			m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
@@ -40,7 +38,7 @@ namespace GarsaRix
 					m_ConnectionPoint.Advise(pEventSink, out iCookie);
 					pEventSink.m_dwCookie = iCookie;
 					pEventSink.m_OnQUAVABEXErrorDelegate = value;
-					m_aEventSinkHelpers.Add((System.Object)(pEventSink));
+					m_aEventSinkHelpers.Add(pEventSink);
 				}
 				finally
 				{
@@ -63,9 +61,8 @@ namespace GarsaRix
 							pCurSinkHelper = ((_IBDSManualEvents_SinkHelper)(m_aEventSinkHelpers[i]));
 							// Only sinks holding this event's delegate can match, and only the first
 							// match is removed.
-							if ((((pCurSinkHelper.m_OnQUAVABEXErrorDelegate != null) 
-										&& Equals(pCurSinkHelper.m_OnQUAVABEXErrorDelegate, value)) 
-										== true))
+							if ((pCurSinkHelper.m_OnQUAVABEXErrorDelegate != null) 
+										&& Equals(pCurSinkHelper.m_OnQUAVABEXErrorDelegate, value))
 							{
 								m_aEventSinkHelpers.RemoveAt(i);
 								m_ConnectionPoint.Unadvise(pCurSinkHelper.m_dwCookie);
@@ -107,7 +104,7 @@ namespace GarsaRix
 					m_ConnectionPoint.Advise(pEventSink, out iCookie);
 					pEventSink.m_dwCookie = iCookie;
 					pEventSink.m_OnManualDelegate = value;
-					m_aEventSinkHelpers.Add((System.Object)(pEventSink));
+					m_aEventSinkHelpers.Add(pEventSink);
 				}
 				finally
 				{
@@ -128,9 +125,8 @@ namespace GarsaRix
 						{
 							_IBDSManualEvents_SinkHelper pCurSinkHelper;
 							pCurSinkHelper = ((_IBDSManualEvents_SinkHelper)(m_aEventSinkHelpers[i]));
-							if ((((pCurSinkHelper.m_OnManualDelegate != null) 
-										&& Equals(pCurSinkHelper.m_OnManualDelegate, value)) 
-										== true))
+							if ((pCurSinkHelper.m_OnManualDelegate != null) 
+										&& Equals(pCurSinkHelper.m_OnManualDelegate, value))
 							{
 								m_aEventSinkHelpers.RemoveAt(i);
 								m_ConnectionPoint.Unadvise(pCurSinkHelper.m_dwCookie);

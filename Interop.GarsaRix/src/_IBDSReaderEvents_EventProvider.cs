@@ -13,10 +13,8 @@ namespace GarsaRix
 		private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
 		private void Init()
 		{
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
 			Guid tmp = new Guid(new byte[] { 0x7a, 0x11, 0x58, 0x61, 0x00, 0x9f, 0xa3, 0x4a, 0x85, 0x11, 0x9d, 0x50, 0x92, 0x1a, 0xb6, 0xed });
-			m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pCP);
-			m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+			m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
@@ -40,7 +38,7 @@ namespace GarsaRix
 					m_ConnectionPoint.Advise(pEventSink, out iCookie);
 					pEventSink.m_dwCookie = iCookie;
 					pEventSink.m_OnQUAVABEXErrorDelegate = value;
-					m_aEventSinkHelpers.Add((System.Object)(pEventSink));
+					m_aEventSinkHelpers.Add(pEventSink);
 				}
 				finally
 				{
@@ -63,9 +61,8 @@ namespace GarsaRix
 							pCurSinkHelper = ((_IBDSReaderEvents_SinkHelper)(m_aEventSinkHelpers[i]));
 							// Only sinks holding this event's delegate can match, and only the first
 							// match is removed.
-							if ((((pCurSinkHelper.m_OnQUAVABEXErrorDelegate != null) 
-										&& Equals(pCurSinkHelper.m_OnQUAVABEXErrorDelegate, value)) 
-										== true))
+							if ((pCurSinkHelper.m_OnQUAVABEXErrorDelegate != null) 
+										&& Equals(pCurSinkHelper.m_OnQUAVABEXErrorDelegate, value))
 							{
 								m_aEventSinkHelpers.RemoveAt(i);
 								m_ConnectionPoint.Unadvise(pCurSinkHelper.m_dwCookie);
@@ -107,7 +104,7 @@ namespace GarsaRix
 					m_ConnectionPoint.Advise(pEventSink, out iCookie);
 					pEventSink.m_dwCookie = iCookie;
 					pEventSink.m_OnReaderDelegate = value;
-					m_aEventSinkHelpers.Add((System.Object)(pEventSink));
+					m_aEventSinkHelpers.Add(pEventSink);
 				}
 				finally
 				{
@@ -128,9 +125,8 @@ namespace GarsaRix
 						{
 							_IBDSReaderEvents_SinkHelper pCurSinkHelper;
 							pCurSinkHelper = ((_IBDSReaderEvents_SinkHelper)(m_aEventSinkHelpers[i]));
-							if ((((pCurSinkHelper.m_OnReaderDelegate != null) 
-										&& Equals(pCurSinkHelper.m_OnReaderDelegate, value)) 
-										== true))
+							if ((pCurSinkHelper.m_OnReaderDelegate != null) 
+										&& Equals(pCurSinkHelper.m_OnReaderDelegate, value))
 							{
 								m_aEventSinkHelpers.RemoveAt(i);
 								m_ConnectionPoint.Unadvise(pCurSinkHelper.m_dwCookie);

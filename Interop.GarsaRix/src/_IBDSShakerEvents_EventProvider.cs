@@ -24,16 +24,11 @@ namespace GarsaRix
         /// </summary>
         private void Init()
         {
-            // Local variables.
-            IConnectionPoint l_ConnectionPoint;
-
             // Find the connection point.
-            l_ConnectionPoint = null;
             // Interface ID of the component's outgoing event interface, built by Guid's byte-array
             // constructor, so the byte order must stay as it is.
             Guid g = new Guid(new Byte[] { 189, 244, 110, 155, 141, 100, 51, 79, 171, 102, 104, 237, 150, 81, 244, 238 });
-            m_ConnectionPointContainer.FindConnectionPoint(ref g, out l_ConnectionPoint);
-            m_ConnectionPoint = (IConnectionPoint)l_ConnectionPoint;
+            m_ConnectionPointContainer.FindConnectionPoint(ref g, out m_ConnectionPoint);
 
             // Create the list of sinks.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -93,7 +88,7 @@ namespace GarsaRix
                             // needs two removes; an unknown handler is ignored.
                             _IBDSShakerEvents_SinkHelper l_EventSinkHelper = (_IBDSShakerEvents_SinkHelper)m_aEventSinkHelpers[l_Cpt];
                             // Find the sink helper identified by this event handler.
-                            if (l_EventSinkHelper.m_OnQUAVABEXErrorDelegate != null && l_EventSinkHelper.m_OnQUAVABEXErrorDelegate.Equals(value) == true)
+                            if (l_EventSinkHelper.m_OnQUAVABEXErrorDelegate != null && l_EventSinkHelper.m_OnQUAVABEXErrorDelegate.Equals(value))
                             {
                                 // When found, remove it from the list.
                                 m_aEventSinkHelpers.RemoveAt(l_Cpt);
@@ -166,7 +161,7 @@ namespace GarsaRix
                         {
                             _IBDSShakerEvents_SinkHelper l_EventSinkHelper = (_IBDSShakerEvents_SinkHelper)m_aEventSinkHelpers[l_Cpt];
                             // Find the sink helper identified by this event handler.
-                            if (l_EventSinkHelper.m_OnShakerDelegate != null && l_EventSinkHelper.m_OnShakerDelegate.Equals(value) == true)
+                            if (l_EventSinkHelper.m_OnShakerDelegate != null && l_EventSinkHelper.m_OnShakerDelegate.Equals(value))
                             {
                                 // When found, remove it from the list.
                                 m_aEventSinkHelpers.RemoveAt(l_Cpt);

@@ -18,12 +18,10 @@ namespace GarsaRix
 		private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
 		private void Init()
 		{
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
 			Guid tmp = new Guid(new byte[] { 0x0B, 0x4F, 0x22, 0x8F, 0x87, 0x77, 0xC0, 0x49, 0x92, 0xCD, 0x67, 0xDB, 0x93, 0xF5, 0x64, 0x74 });
 			// The GUID names the outgoing interface whose connection point this provider
 			// subscribes to.
-			m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pCP);
-			m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+			m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out m_ConnectionPoint);
 			// Init runs only when the connection point is null, and the list is then also null, so
 			// replacing the list loses no sinks.
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -55,7 +53,7 @@ namespace GarsaRix
 					// connection.
 					pEventSink.m_dwCookie = iCookie;
 					pEventSink.m_OnQUAVABEXErrorDelegate = value;
-					m_aEventSinkHelpers.Add((System.Object)(pEventSink));
+					m_aEventSinkHelpers.Add(pEventSink);
 				}
 				finally
 				{
@@ -81,9 +79,8 @@ namespace GarsaRix
 							// Each sink carries only the delegate it was added with, so the null check
 							// keeps a handler of the other event type from matching. Delegate Equals
 							// compares target and method.
-							if ((((pCurSinkHelper.m_OnQUAVABEXErrorDelegate != null) 
-										&& Equals(pCurSinkHelper.m_OnQUAVABEXErrorDelegate, value)) 
-										== true))
+							if ((pCurSinkHelper.m_OnQUAVABEXErrorDelegate != null) 
+										&& Equals(pCurSinkHelper.m_OnQUAVABEXErrorDelegate, value))
 							{
 								// Only the first match is removed, so a handler added twice needs two
 								// removals. The loop breaks right after RemoveAt, so the shifted
@@ -128,7 +125,7 @@ namespace GarsaRix
 					m_ConnectionPoint.Advise(pEventSink, out iCookie);
 					pEventSink.m_dwCookie = iCookie;
 					pEventSink.m_OnWasherDelegate = value;
-					m_aEventSinkHelpers.Add((System.Object)(pEventSink));
+					m_aEventSinkHelpers.Add(pEventSink);
 				}
 				finally
 				{
@@ -149,9 +146,8 @@ namespace GarsaRix
 						{
 							_IBDSWasherEvents_SinkHelper pCurSinkHelper;
 							pCurSinkHelper = ((_IBDSWasherEvents_SinkHelper)(m_aEventSinkHelpers[i]));
-							if ((((pCurSinkHelper.m_OnWasherDelegate != null) 
-										&& Equals(pCurSinkHelper.m_OnWasherDelegate, value)) 
-										== true))
+							if ((pCurSinkHelper.m_OnWasherDelegate != null) 
+										&& Equals(pCurSinkHelper.m_OnWasherDelegate, value))
 							{
 								m_aEventSinkHelpers.RemoveAt(i);
 								m_ConnectionPoint.Unadvise(pCurSinkHelper.m_dwCookie);
