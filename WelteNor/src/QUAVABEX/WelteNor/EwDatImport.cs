@@ -107,7 +107,7 @@ namespace QUAVABEX.WelteNor
         /// StepState is unusable. XmlReader errors for a missing or malformed file and Base64
         /// FormatExceptions pass through.
         /// </summary>
-        static public tAssayData ReadXPath(string ewparFile)
+        static public tAssayData ReadXPath(string ewdatFile)
         {
             // Return-Structure
             tAssayData tData = new tAssayData();
@@ -119,7 +119,7 @@ namespace QUAVABEX.WelteNor
             settings.DtdProcessing = DtdProcessing.Ignore;
             settings.XmlResolver = null;
             XPathDocument doc;
-            using (XmlReader reader = XmlReader.Create(ewparFile, settings))
+            using (XmlReader reader = XmlReader.Create(ewdatFile, settings))
             {
                 // XPathDocument loads the whole file into memory, so the reader can be disposed
                 // right after.
@@ -332,10 +332,8 @@ namespace QUAVABEX.WelteNor
                     step.State = states.GetAttribute("State", "");
                     try
                     {
-                        string sStartTime = states.GetAttribute("StartTime", "");
-                        step.StartTime = sStartTime;
-                        string sEndTime = states.GetAttribute("EndTime", "");
-                        step.EndTime = sEndTime;
+                        step.StartTime = states.GetAttribute("StartTime", "");
+                        step.EndTime = states.GetAttribute("EndTime", "");
                     }
                     catch (FormatException)
                     {

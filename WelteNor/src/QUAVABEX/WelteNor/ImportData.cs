@@ -170,16 +170,13 @@ namespace QUAVABEX.WelteNor
             ret.ReportMetaDataTable.AddReportMetaDataTableRow(m_user, m_swversion);
 
             //Assay Schritte
-			AssayDataSet.AssayStepsTableRow assaystepsdataset = ret.AssayStepsTable.AddAssayStepsTableRow(1, importedData.MetaData.AssayName);
+			AssayDataSet.AssayStepsTableRow assayStepsRow = ret.AssayStepsTable.AddAssayStepsTableRow(1, importedData.MetaData.AssayName);
             // Steps are visited in ordinal string order of their keys, so "10" sorts before "2"
             // unless the keys are zero-padded.
             List<string> keys = new List<string>(importedData.tSteps.Keys);
             keys.Sort();
             foreach (string key in keys)
             {
-                string stepHtml="";
-
-                stepHtml = importedData.tSteps[key].StepParameterHtml;
                 ret.ProtocolStepTable.AddProtocolStepTableRow(
                     importedData.tSteps[key].StepNumber,
                     (int) importedData.tSteps[key].StepType,
@@ -189,12 +186,12 @@ namespace QUAVABEX.WelteNor
                     importedData.tSteps[key].EndTime,
                     importedData.tSteps[key].EndTemperature,
                     importedData.tSteps[key].State,
-                    stepHtml,
-                    assaystepsdataset);
+                    importedData.tSteps[key].StepParameterHtml,
+                    assayStepsRow);
             }
  
             //MetaData
-			AssayDataSet.AssayMetaDataTableRow assaymetadataset = ret.AssayMetaDataTable.AddAssayMetaDataTableRow(
+			AssayDataSet.AssayMetaDataTableRow assayMetaDataRow = ret.AssayMetaDataTable.AddAssayMetaDataTableRow(
 				1,
 				importedData.MetaData.PlateID,
                 m_file,
@@ -207,7 +204,7 @@ namespace QUAVABEX.WelteNor
 				importedData.MetaData.DispenserLabels[1].Label + " " + importedData.MetaData.DispenserLabels[1].Ident,
 				importedData.MetaData.DispenserLabels[2].Label + " " + importedData.MetaData.DispenserLabels[2].Ident,
 				importedData.MetaData.DispenserLabels[3].Label + " " + importedData.MetaData.DispenserLabels[3].Ident,
-				assaystepsdataset);
+				assayStepsRow);
             
 			/// <value>
 			/// Measurement
@@ -250,7 +247,7 @@ namespace QUAVABEX.WelteNor
                             "", // operator, wie unbekannt
                             appVersion,
                             InstrumentDataRow,
-                            assaymetadataset);
+                            assayMetaDataRow);
 
                         //well table (Tabelle der gesamten Messdaten)
                         FillWellODTable(ref ret, ref wellTableRow, measData);
@@ -268,10 +265,10 @@ namespace QUAVABEX.WelteNor
         private int RowNumberFromWellName(string wellName)
         {
             string wn;
-            string column;
+            string rowLetter;
             wn = wellName.TrimStart(' ', '\r', '\n', '\t');
-            column = wn.Substring(0, 1).ToUpper();
-            return (int)("ABCDEFGH".IndexOf(column) + 1);
+            rowLetter = wn.Substring(0, 1).ToUpper();
+            return "ABCDEFGH".IndexOf(rowLetter) + 1;
         }
 
         /// <summary>
@@ -281,17 +278,17 @@ namespace QUAVABEX.WelteNor
         private int ColNumberFromWellName(string wellName)
         { 
             string wn;
-            string rownum;
-            int rowNum;
+            string colText;
+            int colNum;
             wn = wellName.TrimStart(' ', '\r','\n','\t');
-            rownum = wn.Substring(1);
-            if (rownum != String.Empty)
+            colText = wn.Substring(1);
+            if (colText != String.Empty)
             {
-                rownum = rownum.TrimEnd(' ', '\r', '\n', '\t');
-                rowNum = -1;
+                colText = colText.TrimEnd(' ', '\r', '\n', '\t');
+                colNum = -1;
                 try
                 {
-                    rowNum = System.Convert.ToInt32(rownum);
+                    colNum = System.Convert.ToInt32(colText);
                 }
                 catch (FormatException)
                 {
@@ -303,7 +300,7 @@ namespace QUAVABEX.WelteNor
                     Console.WriteLine("The number cannot fit in an Int32.");
                     return -1;
                 }
-                return rowNum;
+                return colNum;
             }
             else
             {

@@ -7,7 +7,6 @@ namespace QUAVABEX.WelteNor
 {
     public class ParseCmdLine
     {
-        //###Falls Parsing Fehler, returnen und Programm nicht starten
         public enum ParseCmdLineResult
         {
             Ok = 0,
@@ -87,7 +86,7 @@ namespace QUAVABEX.WelteNor
                 }
                 //########################
                 // Einlesen der EWDP-Datei bei Direktstart aus DS-Login via Kontextmenu
-                else if (n < Environment.GetCommandLineArgs().Length)
+                else
                 {
                     String str = Environment.GetCommandLineArgs()[n];
                     if (System.IO.File.Exists(str))

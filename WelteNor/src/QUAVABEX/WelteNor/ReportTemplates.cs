@@ -28,7 +28,7 @@ namespace QUAVABEX.WelteNor
 
             public override string ToString()
             {
-                return ( this.Name );
+                return this.Name;
             }
         }
 
@@ -98,8 +98,8 @@ namespace QUAVABEX.WelteNor
 
         private void AddReportTemplateFiles()
         {
-            String m_exepath = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
-            DirectoryInfo dinfo = new DirectoryInfo(m_exepath);
+            String exePath = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
+            DirectoryInfo dinfo = new DirectoryInfo(exePath);
             // Only .rpt files next to the executable are listed, in the order the file system
             // returns them; a file that fails to load is left out.
             FileInfo[] finfo = dinfo.GetFiles("*" + ReportTemplateExtension);

@@ -17,7 +17,7 @@ namespace QUAVABEX.WelteNor
         /// Matching against these is case-sensitive. LoadDataFromFile treats any file whose
         /// extension is not exactly ".rpt" as result data.
         /// </summary>
-        private const String CSSDataFileExtension = ".ewdat";
+        private const String ResultDataFileExtension = ".ewdat";
         private const String ReportDataFileExtension = ".rpt";
         private const String DefaultListReportText = "Default List";
         private const String DefaultTableReportText = "Default Table";
@@ -116,7 +116,7 @@ namespace QUAVABEX.WelteNor
                 {
                     // Copy is offered if any dropped file has a supported extension. DragDrop then
                     // loads only the first such file.
-                    if (file.EndsWith(CSSDataFileExtension) || file.EndsWith(ReportDataFileExtension))
+                    if (file.EndsWith(ResultDataFileExtension) || file.EndsWith(ReportDataFileExtension))
                     {
                         e.Effect = DragDropEffects.Copy;
                         return;
@@ -135,7 +135,7 @@ namespace QUAVABEX.WelteNor
             String[] files = (String[])e.Data.GetData(DataFormats.FileDrop, false);
             foreach (String file in files)
             {
-                if (file.EndsWith(CSSDataFileExtension) || file.EndsWith(ReportDataFileExtension))
+                if (file.EndsWith(ResultDataFileExtension) || file.EndsWith(ReportDataFileExtension))
                 {
                     LoadDataFromFile(file);
                     break;
@@ -148,12 +148,9 @@ namespace QUAVABEX.WelteNor
             // E.g. "C:\data\plate1.ewdat" gives the short title "plate1.ewdat", shown while
             // minimized, and the long title "<main title> - C:\data\plate1.ewdat".
             String[] split = file.Split('\\');
-            String shortNameShort = "";
-
             if (split.Length > 0)
             {
-                shortNameShort = split[split.Length - 1];
-                m_shortTitle = shortNameShort;
+                m_shortTitle = split[split.Length - 1];
                 m_longTitle = m_appMainTitle + " - " + file;
                 this.Text = m_longTitle;
             }
@@ -332,7 +329,7 @@ namespace QUAVABEX.WelteNor
 
         private void importer_Start(object sender, EventArgs e)
         {
-            if (this.InvokeRequired == true)
+            if (this.InvokeRequired)
             {
                 ImporterStart doIt = new ImporterStart(UpdateStatusMessage);
                 // Invoke waits until the UI thread has updated the label, because controls may
@@ -347,7 +344,7 @@ namespace QUAVABEX.WelteNor
         {
             String file = m_inputFile;
 
-            if (this.InvokeRequired == true)
+            if (this.InvokeRequired)
             {
                 ImporterFinished doIt = new ImporterFinished(UpdateStatusMessage);
                 this.Invoke(doIt, new object[] { file });
