@@ -84,7 +84,7 @@ namespace GlobalClass
             int nLength = vByte.Length;
 
             for (int i = 0; i < nLength; i++)
-                s.Append(string.Format("{0:X2}",vByte[i]).ToString());
+                s.Append(string.Format("{0:X2}",vByte[i]));
             return s.ToString();
         }
 
@@ -160,7 +160,7 @@ namespace GlobalClass
 
         public static string PosToText(int x, int y, bool bLeadZero)
         {
-            string cRowFmt = bLeadZero ? "{0}{1:D2}" : "{0}{1:D}"; ;
+            string cRowFmt = bLeadZero ? "{0}{1:D2}" : "{0}{1:D}";
             string cRow = (y >= 26) ? new string((char)('A' + y - 26), 2) : new string((char)('A' + y), 1);
 
             return string.Format(cRowFmt, cRow, 1 + x);

@@ -27,7 +27,7 @@ namespace GlobalClass
         {
             StringBuilder sb = new StringBuilder(1024);
 
-            int i = GetPrivateProfileString(Section, Key, "", sb, 1023, Path);
+            GetPrivateProfileString(Section, Key, "", sb, 1023, Path);
             return sb.ToString();
         }
 
