@@ -31,16 +31,16 @@ namespace ElisaWorkstation
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(OptionsForm));
 			this.buttonBrowseDataPath = new System.Windows.Forms.Button();
 			this.textBoxDataPath = new System.Windows.Forms.TextBox();
-			this.label4 = new System.Windows.Forms.Label();
+			this.labelDataPath = new System.Windows.Forms.Label();
 			this.checkBoxTimeline = new System.Windows.Forms.CheckBox();
 			this.buttonBrowseOverlayPath = new System.Windows.Forms.Button();
 			this.textBoxOverlayPath = new System.Windows.Forms.TextBox();
-			this.label9 = new System.Windows.Forms.Label();
+			this.labelOverlayPath = new System.Windows.Forms.Label();
 			this.buttonBrowseAssayPath = new System.Windows.Forms.Button();
 			this.textBoxAssayPath = new System.Windows.Forms.TextBox();
-			this.label8 = new System.Windows.Forms.Label();
+			this.labelAssayPath = new System.Windows.Forms.Label();
 			this.buttonOK = new System.Windows.Forms.Button();
-			this.folderBrowserDialog1 = new System.Windows.Forms.FolderBrowserDialog();
+			this.folderBrowserDialog = new System.Windows.Forms.FolderBrowserDialog();
 			this.SuspendLayout();
 			// 
 			// buttonBrowseDataPath
@@ -60,14 +60,14 @@ namespace ElisaWorkstation
 			this.textBoxDataPath.Size = new System.Drawing.Size(309, 20);
 			this.textBoxDataPath.TabIndex = 18;
 			// 
-			// label4
+			// labelDataPath
 			// 
-			this.label4.AutoSize = true;
-			this.label4.Location = new System.Drawing.Point(9, 110);
-			this.label4.Name = "label4";
-			this.label4.Size = new System.Drawing.Size(78, 13);
-			this.label4.TabIndex = 17;
-			this.label4.Text = "Data Directory:";
+			this.labelDataPath.AutoSize = true;
+			this.labelDataPath.Location = new System.Drawing.Point(9, 110);
+			this.labelDataPath.Name = "labelDataPath";
+			this.labelDataPath.Size = new System.Drawing.Size(78, 13);
+			this.labelDataPath.TabIndex = 17;
+			this.labelDataPath.Text = "Data Directory:";
 			// 
 			// checkBoxTimeline
 			// 
@@ -96,14 +96,14 @@ namespace ElisaWorkstation
 			this.textBoxOverlayPath.Size = new System.Drawing.Size(309, 20);
 			this.textBoxOverlayPath.TabIndex = 14;
 			// 
-			// label9
+			// labelOverlayPath
 			// 
-			this.label9.AutoSize = true;
-			this.label9.Location = new System.Drawing.Point(9, 62);
-			this.label9.Name = "label9";
-			this.label9.Size = new System.Drawing.Size(91, 13);
-			this.label9.TabIndex = 13;
-			this.label9.Text = "Overlay Directory:";
+			this.labelOverlayPath.AutoSize = true;
+			this.labelOverlayPath.Location = new System.Drawing.Point(9, 62);
+			this.labelOverlayPath.Name = "labelOverlayPath";
+			this.labelOverlayPath.Size = new System.Drawing.Size(91, 13);
+			this.labelOverlayPath.TabIndex = 13;
+			this.labelOverlayPath.Text = "Overlay Directory:";
 			// 
 			// buttonBrowseAssayPath
 			// 
@@ -122,14 +122,14 @@ namespace ElisaWorkstation
 			this.textBoxAssayPath.Size = new System.Drawing.Size(309, 20);
 			this.textBoxAssayPath.TabIndex = 11;
 			// 
-			// label8
+			// labelAssayPath
 			// 
-			this.label8.AutoSize = true;
-			this.label8.Location = new System.Drawing.Point(9, 14);
-			this.label8.Name = "label8";
-			this.label8.Size = new System.Drawing.Size(83, 13);
-			this.label8.TabIndex = 10;
-			this.label8.Text = "Assay Directory:";
+			this.labelAssayPath.AutoSize = true;
+			this.labelAssayPath.Location = new System.Drawing.Point(9, 14);
+			this.labelAssayPath.Name = "labelAssayPath";
+			this.labelAssayPath.Size = new System.Drawing.Size(83, 13);
+			this.labelAssayPath.TabIndex = 10;
+			this.labelAssayPath.Text = "Assay Directory:";
 			// 
 			// buttonOK
 			// 
@@ -149,14 +149,14 @@ namespace ElisaWorkstation
 			this.Controls.Add(this.buttonOK);
 			this.Controls.Add(this.buttonBrowseDataPath);
 			this.Controls.Add(this.textBoxDataPath);
-			this.Controls.Add(this.label4);
+			this.Controls.Add(this.labelDataPath);
 			this.Controls.Add(this.checkBoxTimeline);
 			this.Controls.Add(this.buttonBrowseOverlayPath);
 			this.Controls.Add(this.textBoxOverlayPath);
-			this.Controls.Add(this.label9);
+			this.Controls.Add(this.labelOverlayPath);
 			this.Controls.Add(this.buttonBrowseAssayPath);
 			this.Controls.Add(this.textBoxAssayPath);
-			this.Controls.Add(this.label8);
+			this.Controls.Add(this.labelAssayPath);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.MaximizeBox = false;
@@ -175,15 +175,15 @@ namespace ElisaWorkstation
 
 		private System.Windows.Forms.Button buttonBrowseDataPath;
 		private System.Windows.Forms.TextBox textBoxDataPath;
-		private System.Windows.Forms.Label label4;
+		private System.Windows.Forms.Label labelDataPath;
 		private System.Windows.Forms.Button buttonBrowseAssayPath;
 		private System.Windows.Forms.TextBox textBoxAssayPath;
-		private System.Windows.Forms.Label label8;
+		private System.Windows.Forms.Label labelAssayPath;
 		private System.Windows.Forms.CheckBox checkBoxTimeline;
 		private System.Windows.Forms.Button buttonBrowseOverlayPath;
 		private System.Windows.Forms.TextBox textBoxOverlayPath;
-		private System.Windows.Forms.Label label9;
+		private System.Windows.Forms.Label labelOverlayPath;
 		private System.Windows.Forms.Button buttonOK;
-		private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog1;
+		private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog;
 	}
 }

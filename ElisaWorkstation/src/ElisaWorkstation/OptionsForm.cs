@@ -32,7 +32,7 @@ namespace ElisaWorkstation
 
 			// Only the exact string "1" checks the box; null or any other value leaves it
 			// unchecked.
-			checkBoxTimeline.Checked = (mShowTimeline == "1") ? true : false;
+			checkBoxTimeline.Checked = mShowTimeline == "1";
 		}
 
 		private void OptionsForm_Load(object sender, EventArgs e)
@@ -83,32 +83,32 @@ namespace ElisaWorkstation
 
 		private void buttonBrowseAssayPath_Click(object sender, EventArgs e)
 		{
-			folderBrowserDialog1.SelectedPath = textBoxAssayPath.Text;
+			folderBrowserDialog.SelectedPath = textBoxAssayPath.Text;
 
 			// On Cancel the text box keeps its old value.
-			if (folderBrowserDialog1.ShowDialog() == DialogResult.Cancel) return;
+			if (folderBrowserDialog.ShowDialog() == DialogResult.Cancel) return;
 
 
-			textBoxAssayPath.Text = folderBrowserDialog1.SelectedPath;
+			textBoxAssayPath.Text = folderBrowserDialog.SelectedPath;
 		}
 
 		private void buttonBrowseOverlayPath_Click(object sender, EventArgs e)
 		{
-			folderBrowserDialog1.SelectedPath = textBoxOverlayPath.Text;
+			folderBrowserDialog.SelectedPath = textBoxOverlayPath.Text;
 
-			if (folderBrowserDialog1.ShowDialog() == DialogResult.Cancel) return;
+			if (folderBrowserDialog.ShowDialog() == DialogResult.Cancel) return;
 
 
-			textBoxOverlayPath.Text = folderBrowserDialog1.SelectedPath;
+			textBoxOverlayPath.Text = folderBrowserDialog.SelectedPath;
 		}
 
 		private void buttonBrowseDataPath_Click(object sender, EventArgs e)
 		{
-			folderBrowserDialog1.SelectedPath = textBoxDataPath.Text;
+			folderBrowserDialog.SelectedPath = textBoxDataPath.Text;
 
-			if (folderBrowserDialog1.ShowDialog() == DialogResult.Cancel) return;
+			if (folderBrowserDialog.ShowDialog() == DialogResult.Cancel) return;
 			
-			textBoxDataPath.Text = folderBrowserDialog1.SelectedPath;
+			textBoxDataPath.Text = folderBrowserDialog.SelectedPath;
 		}
 	}
 }

@@ -34,20 +34,20 @@ namespace QUAVABEX.WelteNor
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel;
         private System.Windows.Forms.ToolStrip toolBar;
         private System.Windows.Forms.ToolStripComboBox toolStripComboBoxReports;
-        private System.Windows.Forms.ToolStripLabel toolStripLabel1;
+        private System.Windows.Forms.ToolStripLabel toolStripLabelReports;
         private System.Windows.Forms.ToolStripButton toolStripButtonExportExcel;
         private System.Windows.Forms.ToolStripButton toolStripButtonExportWord;
         private System.Windows.Forms.ToolStripButton toolStripButtonExportPDF;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripButton toolStripButtonExportHTML;
-        private System.Windows.Forms.ToolStripSplitButton toolStripSplitButton1;
+        private System.Windows.Forms.ToolStripSplitButton toolStripSplitButtonMail;
         private System.Windows.Forms.ToolStripMenuItem pDFAttachmentToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem excelAttachmentToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem wordAttachmentToolStripMenuItem;
         private System.Windows.Forms.ToolStripButton toolStripButtonHelp;
         private System.Windows.Forms.ToolStripButton toolStripButtonOpenResultFile;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
-        private System.Windows.Forms.ToolStripLabel toolStripLabel2;
+        private System.Windows.Forms.ToolStripLabel toolStripLabelExport;
         private System.Windows.Forms.ToolStripButton toolStripButtonExportRpt;
 
         /// <summary>
@@ -64,15 +64,15 @@ namespace QUAVABEX.WelteNor
             this.toolStripButtonOpenResultFile = new System.Windows.Forms.ToolStripButton();
             this.toolStripButtonExportRpt = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStripLabel1 = new System.Windows.Forms.ToolStripLabel();
+            this.toolStripLabelReports = new System.Windows.Forms.ToolStripLabel();
             this.toolStripComboBoxReports = new System.Windows.Forms.ToolStripComboBox();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStripLabel2 = new System.Windows.Forms.ToolStripLabel();
+            this.toolStripLabelExport = new System.Windows.Forms.ToolStripLabel();
             this.toolStripButtonExportExcel = new System.Windows.Forms.ToolStripButton();
             this.toolStripButtonExportWord = new System.Windows.Forms.ToolStripButton();
             this.toolStripButtonExportPDF = new System.Windows.Forms.ToolStripButton();
             this.toolStripButtonExportHTML = new System.Windows.Forms.ToolStripButton();
-            this.toolStripSplitButton1 = new System.Windows.Forms.ToolStripSplitButton();
+            this.toolStripSplitButtonMail = new System.Windows.Forms.ToolStripSplitButton();
             this.pDFAttachmentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.excelAttachmentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.wordAttachmentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -124,15 +124,15 @@ namespace QUAVABEX.WelteNor
             this.toolStripButtonOpenResultFile,
             this.toolStripButtonExportRpt,
             this.toolStripSeparator2,
-            this.toolStripLabel1,
+            this.toolStripLabelReports,
             this.toolStripComboBoxReports,
             this.toolStripSeparator1,
-            this.toolStripLabel2,
+            this.toolStripLabelExport,
             this.toolStripButtonExportExcel,
             this.toolStripButtonExportWord,
             this.toolStripButtonExportPDF,
             this.toolStripButtonExportHTML,
-            this.toolStripSplitButton1,
+            this.toolStripSplitButtonMail,
             this.toolStripButtonHelp});
             this.toolBar.Location = new System.Drawing.Point(0, 0);
             this.toolBar.Name = "toolBar";
@@ -165,12 +165,12 @@ namespace QUAVABEX.WelteNor
             this.toolStripSeparator2.Name = "toolStripSeparator2";
             this.toolStripSeparator2.Size = new System.Drawing.Size(6, 25);
             // 
-            // toolStripLabel1
+            // toolStripLabelReports
             // 
-            this.toolStripLabel1.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.toolStripLabel1.Name = "toolStripLabel1";
-            this.toolStripLabel1.Size = new System.Drawing.Size(105, 22);
-            this.toolStripLabel1.Text = "Report Template:";
+            this.toolStripLabelReports.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.toolStripLabelReports.Name = "toolStripLabelReports";
+            this.toolStripLabelReports.Size = new System.Drawing.Size(105, 22);
+            this.toolStripLabelReports.Text = "Report Template:";
             // 
             // toolStripComboBoxReports
             // 
@@ -185,12 +185,12 @@ namespace QUAVABEX.WelteNor
             this.toolStripSeparator1.Name = "toolStripSeparator1";
             this.toolStripSeparator1.Size = new System.Drawing.Size(6, 25);
             // 
-            // toolStripLabel2
+            // toolStripLabelExport
             // 
-            this.toolStripLabel2.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.toolStripLabel2.Name = "toolStripLabel2";
-            this.toolStripLabel2.Size = new System.Drawing.Size(47, 22);
-            this.toolStripLabel2.Text = "Export:";
+            this.toolStripLabelExport.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.toolStripLabelExport.Name = "toolStripLabelExport";
+            this.toolStripLabelExport.Size = new System.Drawing.Size(47, 22);
+            this.toolStripLabelExport.Text = "Export:";
             // 
             // toolStripButtonExportExcel
             // 
@@ -232,19 +232,19 @@ namespace QUAVABEX.WelteNor
             this.toolStripButtonExportHTML.ToolTipText = "Export to HTML Page";
             this.toolStripButtonExportHTML.Click += new System.EventHandler(this.toolStripButtonExportHTML_Click);
             // 
-            // toolStripSplitButton1
+            // toolStripSplitButtonMail
             // 
-            this.toolStripSplitButton1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripSplitButton1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripSplitButtonMail.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripSplitButtonMail.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.pDFAttachmentToolStripMenuItem,
             this.excelAttachmentToolStripMenuItem,
             this.wordAttachmentToolStripMenuItem});
-            this.toolStripSplitButton1.Image = global::WelteNor.Properties.Resources.mail_icon;
-            this.toolStripSplitButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripSplitButton1.Name = "toolStripSplitButton1";
-            this.toolStripSplitButton1.Size = new System.Drawing.Size(32, 22);
-            this.toolStripSplitButton1.ToolTipText = "Send Report by Email";
-            this.toolStripSplitButton1.Visible = false;
+            this.toolStripSplitButtonMail.Image = global::WelteNor.Properties.Resources.mail_icon;
+            this.toolStripSplitButtonMail.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolStripSplitButtonMail.Name = "toolStripSplitButtonMail";
+            this.toolStripSplitButtonMail.Size = new System.Drawing.Size(32, 22);
+            this.toolStripSplitButtonMail.ToolTipText = "Send Report by Email";
+            this.toolStripSplitButtonMail.Visible = false;
             // 
             // pDFAttachmentToolStripMenuItem
             // 
