@@ -24,23 +24,23 @@ namespace GarsaRix
         /// value, and that value replaces what the caller passed in. With no handler, the ref value
         /// goes back unchanged.
         /// </summary>
-        public void OnQUAVABEXError(ErrorCode code, string msg, ref ElisaEventFeedback refQueueEventFeedback)
+        public void OnQUAVABEXError(ErrorCode code, string message, ref ElisaEventFeedback feedback)
         {
             if (m_OnQUAVABEXErrorDelegate != null)
             {
-                m_OnQUAVABEXErrorDelegate(code, msg, out refQueueEventFeedback);
+                m_OnQUAVABEXErrorDelegate(code, message, out feedback);
             }
         }
 
         /// <summary>
-        /// When a handler is attached, both sCurrentValue and the feedback are overwritten by
+        /// When a handler is attached, both response and the feedback are overwritten by
         /// whatever it assigns. With no handler, the caller's values come back as they were.
         /// </summary>
-        public void OnDispenser(ElisaEventType emEvent, string sDispenserName, ref string sCurrentValue, ref ElisaEventFeedback refQueueEventFeedback)
+        public void OnDispenser(ElisaEventType eventType, string info, ref string response, ref ElisaEventFeedback feedback)
         {
             if (m_OnDispenserDelegate != null)
             {
-                m_OnDispenserDelegate(emEvent, sDispenserName, out sCurrentValue, out refQueueEventFeedback);
+                m_OnDispenserDelegate(eventType, info, out response, out feedback);
             }
         }
 
@@ -65,23 +65,23 @@ namespace GarsaRix
         public _IBDSElisaSystemEvents_OnElisaSystemLoggingEventHandler m_OnElisaSystemLoggingDelegate;
         public int m_dwCookie;
 
-        public void OnQUAVABEXError(ErrorCode code, string msg, ref ElisaEventFeedback refQueueEventFeedback)
+        public void OnQUAVABEXError(ErrorCode code, string message, ref ElisaEventFeedback feedback)
         {
             if (m_OnQUAVABEXErrorDelegate != null)
             {
-                m_OnQUAVABEXErrorDelegate(code, msg, out refQueueEventFeedback);
+                m_OnQUAVABEXErrorDelegate(code, message, out feedback);
             }
         }
 
         /// <summary>
-        /// When a handler is attached, currentSuppliers and the feedback are replaced by the
+        /// When a handler is attached, response and the feedback are replaced by the
         /// handler's out values. With no handler, they are left as passed.
         /// </summary>
-        public void OnElisaSystem(ElisaEventType emEvent, string currentSetting, ref string currentSuppliers, ref ElisaEventFeedback theOnElisaSystemFeedback)
+        public void OnElisaSystem(ElisaEventType eventType, string info, ref string response, ref ElisaEventFeedback feedback)
         {
             if (m_OnElisaSystemDelegate != null)
             {
-                m_OnElisaSystemDelegate(emEvent, currentSetting, out currentSuppliers, out theOnElisaSystemFeedback);
+                m_OnElisaSystemDelegate(eventType, info, out response, out feedback);
             }
         }
 
@@ -89,11 +89,11 @@ namespace GarsaRix
         /// Logging gets no feedback back to the caller, so with no handler the message is simply
         /// dropped.
         /// </summary>
-        public void OnElisaSystemLogging(ElisaEventType emEvent, int level, string message)
+        public void OnElisaSystemLogging(ElisaEventType eventType, int level, string message)
         {
             if (m_OnElisaSystemLoggingDelegate != null)
             {
-                m_OnElisaSystemLoggingDelegate(emEvent, level, message);
+                m_OnElisaSystemLoggingDelegate(eventType, level, message);
             }
         }
 
@@ -121,19 +121,19 @@ namespace GarsaRix
         public _IBDSIncubatorEvents_OnIncubatorEventHandler m_OnIncubatorDelegate;
         public int m_dwCookie;
 
-        public void OnQUAVABEXError(ErrorCode code, string msg, ref ElisaEventFeedback refQueueEventFeedback)
+        public void OnQUAVABEXError(ErrorCode code, string message, ref ElisaEventFeedback feedback)
         {
             if (m_OnQUAVABEXErrorDelegate != null)
             {
-                m_OnQUAVABEXErrorDelegate(code, msg, out refQueueEventFeedback);
+                m_OnQUAVABEXErrorDelegate(code, message, out feedback);
             }
         }
 
-        public void OnIncubator(ElisaEventType emEvent, string sMsg, ref string sCurrentValue, ref ElisaEventFeedback refQueueEventFeedback)
+        public void OnIncubator(ElisaEventType eventType, string info, ref string response, ref ElisaEventFeedback feedback)
         {
             if (m_OnIncubatorDelegate != null)
             {
-                m_OnIncubatorDelegate(emEvent, sMsg, out sCurrentValue, out refQueueEventFeedback);
+                m_OnIncubatorDelegate(eventType, info, out response, out feedback);
             }
         }
 
@@ -156,19 +156,19 @@ namespace GarsaRix
         public _IBDSShakerEvents_OnShakerEventHandler m_OnShakerDelegate;
         public int m_dwCookie;
 
-        public void OnQUAVABEXError(ErrorCode code, string msg, ref ElisaEventFeedback refQueueEventFeedback)
+        public void OnQUAVABEXError(ErrorCode code, string message, ref ElisaEventFeedback feedback)
         {
             if (m_OnQUAVABEXErrorDelegate != null)
             {
-                m_OnQUAVABEXErrorDelegate(code, msg, out refQueueEventFeedback);
+                m_OnQUAVABEXErrorDelegate(code, message, out feedback);
             }
         }
 
-        public void OnShaker(ElisaEventType emEvent, string sMsg, ref string sCurrentValue, ref ElisaEventFeedback refQueueEventFeedback)
+        public void OnShaker(ElisaEventType eventType, string info, ref string response, ref ElisaEventFeedback feedback)
         {
             if (m_OnShakerDelegate != null)
             {
-                m_OnShakerDelegate(emEvent, sMsg, out sCurrentValue, out refQueueEventFeedback);
+                m_OnShakerDelegate(eventType, info, out response, out feedback);
             }
         }
 
@@ -191,19 +191,19 @@ namespace GarsaRix
         public _IBDSWasherEvents_OnWasherEventHandler m_OnWasherDelegate;
         public int m_dwCookie;
 
-        public void OnQUAVABEXError(ErrorCode code, string msg, ref ElisaEventFeedback refQueueEventFeedback)
+        public void OnQUAVABEXError(ErrorCode code, string message, ref ElisaEventFeedback feedback)
         {
             if (m_OnQUAVABEXErrorDelegate != null)
             {
-                m_OnQUAVABEXErrorDelegate(code, msg, out refQueueEventFeedback);
+                m_OnQUAVABEXErrorDelegate(code, message, out feedback);
             }
         }
 
-        public void OnWasher(ElisaEventType emEvent, string sMsg, ref string sCurrentValue, ref ElisaEventFeedback refQueueEventFeedback)
+        public void OnWasher(ElisaEventType eventType, string info, ref string response, ref ElisaEventFeedback feedback)
         {
             if (m_OnWasherDelegate != null)
             {
-                m_OnWasherDelegate(emEvent, sMsg, out sCurrentValue, out refQueueEventFeedback);
+                m_OnWasherDelegate(eventType, info, out response, out feedback);
             }
         }
 
